@@ -1,0 +1,26 @@
+using System;
+using System.Globalization;
+
+namespace PridaRen
+{
+    public class Localize : ILocalize
+    {
+        /// <summary>
+        /// Turns the Java locale name into a .NET culture name by swapping underscores for hyphens,
+        /// e.g. en_US to en-US.
+        /// </summary>
+        public CultureInfo GetCurrentCultureInfo()
+        {
+            Java.Util.Locale androidLocale = Java.Util.Locale.Default;
+            string netLanguage = androidLocale.ToString().Replace("_", "-");
+            Console.WriteLine("android:" + androidLocale.ToString());
+            Console.WriteLine("net:" + netLanguage);
+            return new CultureInfo(netLanguage);
+        }
+
+        public void SetLocale()
+        {
+            new CultureInfo(Java.Util.Locale.Default.ToString().Replace("_", "-"));
+        }
+    }
+}

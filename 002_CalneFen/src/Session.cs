@@ -1,0 +1,9 @@
+namespace CalneFen
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class Session
+    {
+    }
+}
