@@ -107,6 +107,12 @@ namespace CalneFen
 
         const string IsDownloadingChatsKey = "isdownloadingchats_key";
         static readonly bool IsDownloadingChatsDefault = false;
+
+        const string ServerHostKey = "serverhost_key";
+        static readonly string ServerHostDefault = "https://backend.example";
+
+        const string GeoCoderHostKey = "geocoderhost_key";
+        static readonly string GeoCoderHostDefault = "https://nominatim.openstreetmap.org";
         
 		#endregion
 
@@ -225,6 +231,24 @@ namespace CalneFen
         {
             get { return AppSettingsInstance.GetValueOrDefault(LogFilePathKey, LogFilePathDefault); }
             set { AppSettingsInstance.AddOrUpdateValue(LogFilePathKey, value); }
+        }
+
+        /// <summary>
+        /// Scheme and host (and port) of the backend that Web.ParseUrl puts before its paths.
+        /// </summary>
+        public static string ServerHost
+        {
+            get { return AppSettingsInstance.GetValueOrDefault(ServerHostKey, ServerHostDefault); }
+            set { AppSettingsInstance.AddOrUpdateValue(ServerHostKey, value); }
+        }
+
+        /// <summary>
+        /// Scheme and host (and port) of the address search server GeoCoder asks.
+        /// </summary>
+        public static string GeoCoderHost
+        {
+            get { return AppSettingsInstance.GetValueOrDefault(GeoCoderHostKey, GeoCoderHostDefault); }
+            set { AppSettingsInstance.AddOrUpdateValue(GeoCoderHostKey, value); }
         }
 
         /// <summary>

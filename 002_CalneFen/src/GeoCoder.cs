@@ -77,7 +77,7 @@ namespace CalneFen
                 var _request =
                     (HttpWebRequest)
                     WebRequest.Create(
-                        $"https://nominatim.openstreetmap.org/search/?{address}&format=json&addressdetails=1&limit=1&polygon_svg=1&email=support@contact-desk.example");
+                        $"{AppSettings.GeoCoderHost}/search/?{address}&format=json&addressdetails=1&limit=1&polygon_svg=1&email=support@contact-desk.example");
 
                 _request.Method = "GET";
 

@@ -23,8 +23,8 @@ namespace CalneFen
 		public const string ERROR = "ERROR";
 		public const string FAILEDTOKEN = "failed token";
 
-		const string BASEURL = "https://backend.example/DEV/index.php/parent";
-		const string WATCHBASEURL = "https://backend.example/DEV/index.php/watch";
+		const string BASEURL = "/DEV/index.php/parent";
+		const string WATCHBASEURL = "/DEV/index.php/watch";
 		public const string LOGINURL = "/login";
 		const string GETFRIENDS = "/friend/getlist";
 		const string GETFRIEND = "/friend/get";
@@ -78,7 +78,7 @@ namespace CalneFen
 
         public static string ParseUrl(string url, bool watch = false)
         {
-            return watch ? WATCHBASEURL + url : BASEURL + url;
+            return AppSettings.ServerHost + (watch ? WATCHBASEURL + url : BASEURL + url);
         }
 
 		/// <summary>
