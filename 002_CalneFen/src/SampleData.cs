@@ -28,4 +28,21 @@ namespace CalneFen
 		public char Icon { get; set; }
 	}
 
+	/// <summary>
+	/// Lists of the social and article pages; the friends shown come from the server (Web.GetFriends).
+	/// </summary>
+	public static class SampleData
+	{
+		public static List<User> Friends { get; } = new List<User>();
+		public static List<Message> Comments { get; } = new List<Message>();
+		public static List<Post> Posts { get; } = new List<Post>();
+		public static List<string> SocialImageGalleryItems { get; } = new List<string>();
+	}
+
+	/// <summary>
+	/// A comment under an article.
+	/// </summary>
+	public class Message
+	{
+	}
 }
