@@ -26,7 +26,7 @@ namespace CalneFen
             : this()
         {
             ViewModel.NewEvent.EventType = mode;
-            if (mode == CalenderMode.School)
+            if (mode == CalenderMode.SCHOOLMODE)
             {
                 DescriptionLabel.Text = AppResources.AddSchoolModeEvent;
                 // The icon binding is two-way with no converter, so this string becomes the image

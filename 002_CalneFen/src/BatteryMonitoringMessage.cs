@@ -1,6 +1,6 @@
 namespace CalneFen
 {
-	public class BatteryMonitoringMessage
+	public class BatteryMonitoringMessage : Web.BaseJson
 	{
 		public int to;
 		/// <summary>

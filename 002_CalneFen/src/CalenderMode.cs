@@ -1,6 +1,10 @@
 namespace CalneFen
 {
-    public enum CalenderMode { SCHOOLMODE }
+    /// <summary>
+    /// How an event triggers: off, on entering a geofence, or within a time span; SCHOOLMODE is
+    /// the school schedule. The name is sent to the watch as the setting's parameter.
+    /// </summary>
+    public enum CalenderMode { disabled, geofence, timespan, SCHOOLMODE }
     /// <summary>
     /// Modes the map editor can be in.
     /// </summary>

@@ -5,12 +5,6 @@ namespace CalneFen
 {
 
     /// <summary>
-    /// How an event triggers: off, on entering a geofence, or within a time span.
-    /// </summary>
-    public enum CalenderMode { disabled, geofence, timespan };
-
-
-    /// <summary>
     /// Calendar event stored as an SQLite row; property setters raise change notifications for the
     /// editing UI.
     /// </summary>

@@ -1154,14 +1154,6 @@ namespace CalneFen
             public int level = 5;
         }
 
-        public class BatteryMonitoringMessage : BaseJson
-        {
-            public int to;
-            public string @event = "batterymonitoring";
-            public int from = (int)AppSettings.CustomerId;
-            public int level = 5;
-        }
-
 		class SendDirectMessage : BaseJson
 		{
 			public int id;
