@@ -6,8 +6,6 @@ using Plugin.Notifications;
 using Plugin.Settings;
 using Plugin.Settings.Abstractions;
 using CalneFen.Controls;
-using CalneFen.MessagingItems;
-using CalneFen.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -223,7 +221,7 @@ namespace CalneFen
                 var regs = Db.Instance.GetRegistrations();
                 foreach (var reg in regs)
                 {
-                    var resp = await Web.SendParentsWatching(0, reg.ChildId);
+                    await Web.SendParentsWatching(0, reg.ChildId);
                 }
 
                 Log.Debug("Sleeping app...");

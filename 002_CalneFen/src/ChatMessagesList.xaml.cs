@@ -68,7 +68,7 @@ namespace CalneFen
 
 		    if (customerId >= 0)
 			{
-				ViewModel.LoadChats(customerId);
+				ViewModel.LoadChats(customerId, false);
 			}
 
 			if (AppSettings.ShowChatHint)

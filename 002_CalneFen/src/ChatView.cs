@@ -72,7 +72,7 @@ namespace CalneFen
             this.ID = c.ID;
             // Image and voice messages leave Message unset, so their payload is not carried into
             // the view.
-            if (c.MessageType != ChatProcessing.MessageType.IMAGE && c.MessageType != ChatProcessing.MessageType.VOICE) { this.Message = c.Message; }
+            if (c.MessageType != ChatProcessing.MessageType.VISUAL && c.MessageType != ChatProcessing.MessageType.VOICE) { this.Message = c.Message; }
             this.MessageId = c.MessageId;
             this.MessageType = c.MessageType;
             this.Text = c.Text;

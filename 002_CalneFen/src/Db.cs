@@ -7,7 +7,7 @@ using SQLite;
 using Xamarin.Forms;
 using XLog;
 
-using ChatProcessing;
+using static CalneFen.ChatProcessing;
 
 using Acr.UserDialogs;
 

@@ -5,14 +5,14 @@ using Xamarin.Forms;
 namespace CalneFen
 {
     /// <summary>
-    /// Shows the doodle image only for DOODLE messages whose cached image bytes are present.
+    /// Shows the doodle image only for VISUAL (doodle) messages whose cached image bytes are present.
     /// </summary>
     public class DoodleImageVisibleConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             ChatProcessing.MessageType type = (ChatProcessing.MessageType) value;
-            if (type != ChatProcessing.MessageType.DOODLE)
+            if (type != ChatProcessing.MessageType.VISUAL)
             {
                 return false;
             }

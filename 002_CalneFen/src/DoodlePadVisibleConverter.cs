@@ -9,7 +9,7 @@ namespace CalneFen
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             // The value must be a MessageType; a null or other type makes this cast throw.
-            if ((ChatProcessing.MessageType)value == ChatProcessing.MessageType.IMAGE)
+            if ((ChatProcessing.MessageType)value == ChatProcessing.MessageType.VISUAL)
             {
                 if (parameter != null)
                 {

@@ -121,7 +121,7 @@ namespace CalneFen
                         var notifications = Plugin.Notifications.CrossNotifications.Current;
                         notifications.Vibrate (300);
                     }
-                    App.SoundPlayer.PlayInternal(Sounds.NEWMESSAGE);
+                    App.SoundPlayer.PlayInternal(Controls.Sounds.NewMessage);
                     // Sent for every child found in the list, even when no dialog was shown
                     // because that child's chat is already open.
                     MessagingCenter.Send<Object, int>(new Object(), "LoadNewChats", id);

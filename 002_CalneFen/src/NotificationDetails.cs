@@ -2,8 +2,6 @@ using System.ComponentModel;
 
 using Xamarin.Forms;
 
-using CalneFen.Notifications;
-
 using SQLite;
 
 namespace CalneFen

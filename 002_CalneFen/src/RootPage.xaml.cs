@@ -4,13 +4,11 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
-using SQLite.Net;
 using CalneFen.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using XLog;
 using SQLite;
-using IL.ListAdapters;
 using Plugin.Notifications;
 
 #endregion
@@ -302,7 +300,7 @@ namespace CalneFen {
                 {
                     CrossNotifications.Current.Vibrate(300);
                 }
-                App.SoundPlayer.PlayInternal(Sounds.ALARM);
+                App.SoundPlayer.PlayInternal(Controls.Sounds.Siren);
                 // The child's first name is the first format argument of the SOS text.
                 UserDialogs.Instance.Alert(string.Format(AppResources.SOSdescription, child.FirstName), AppResources.SOStitle, AppResources.Ok);
             }

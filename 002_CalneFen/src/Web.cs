@@ -67,7 +67,7 @@ namespace CalneFen
 		{
 			get
 			{
-				var status = Resolver.Resolve<IDevice>().Network.InternetConnectionStatus();
+				var status = Resolver.Resolve<XLabs.Platform.Device.IDevice>().Network.InternetConnectionStatus();
 				if (status == NetworkStatus.NotReachable)
 				{
 					return false;

@@ -11,9 +11,6 @@ using System.Net.Http;
 
 using Xamarin.Forms;
 
-using CalneFen.BluetoothDevice;
-using CalneFen.Notifications;
-
 namespace CalneFen
 {
     /// <summary>
