@@ -442,7 +442,7 @@ namespace CalneFen
                 }
                 else
                 {
-                    item.ID = database.Insert(item);
+                    database.Insert(item);
                 }
                 database.Commit();
                 if (ChatChanged != null)
@@ -552,9 +552,9 @@ namespace CalneFen
                         ToCustomerId = chat.ToCustomerId,
                         Timestamp = chat.TimeStamp
                     };
-                    // Insert returns the affected row count, so the caller receives 1 rather than
-                    // the new thread's ID.
-                    return database.Insert(thread);
+                    // Insert returns the affected row count and sets the new key on thread.
+                    database.Insert(thread);
+                    return thread.ID;
                 }
                 else
                 {

@@ -4,11 +4,7 @@ namespace CalneFen
 {
     public class Group : BaseModel
     {
-        /// <summary>
-        /// Static field: every Group instance shares one GroupId, so setting it on one changes it
-        /// for all.
-        /// </summary>
-        static int groupId = default(int);
+        int groupId = default(int);
 
         [SQLite.PrimaryKey, SQLite.AutoIncrement]
         public int ID { get; set; }
