@@ -25,6 +25,6 @@ namespace PCLStorage
 
     class LocalFolder : IFolder
     {
-        public string Path => Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+        public string Path => Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
     }
 }

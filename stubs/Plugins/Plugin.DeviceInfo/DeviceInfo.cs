@@ -22,7 +22,7 @@ namespace Plugin.DeviceInfo
         {
             get
             {
-                var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "device_id");
+                var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create), "device_id");
                 lock (Lock)
                 {
                     if (File.Exists(path))

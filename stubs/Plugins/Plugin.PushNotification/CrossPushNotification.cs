@@ -31,7 +31,7 @@ namespace Plugin.PushNotification
         {
             get
             {
-                var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "push_token");
+                var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create), "push_token");
                 lock (Lock)
                 {
                     if (File.Exists(path))

@@ -31,7 +31,7 @@ namespace Plugin.Settings
     {
         static readonly object Lock = new object();
 
-        static string FilePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "settings.json");
+        static string FilePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create), "settings.json");
 
         public T GetValueOrDefault<T>(string key, T defaultValue = default(T))
         {
