@@ -55,6 +55,19 @@ namespace Android.App
 
         internal static void Finish(Activity activity) => Post(() => Remove(activity));
 
+        internal static void RequestPermissions(Activity activity, string[] permissions, int requestCode) => Post(() =>
+        {
+            var manager = activity.PackageManager;
+            var results = new Android.Content.PM.Permission[permissions.Length];
+            for (int i = 0; i < permissions.Length; i++)
+            {
+                if (manager.CheckPermission(permissions[i]) != Android.Content.PM.Permission.Granted)
+                    manager.SetPermission(permissions[i], Android.Content.PM.PackageManager.UserAnswer(permissions[i]));
+                results[i] = manager.CheckPermission(permissions[i]);
+            }
+            activity.OnRequestPermissionsResult(requestCode, permissions, results);
+        });
+
         static void Launch(Intent intent)
         {
             var previous = Current;

@@ -49,6 +49,9 @@ namespace Android.Content.PM
             return new PackageInfo { PackageName = packageName, VersionName = version };
         }
 
+        /// <summary>The user's answer in the permission dialog, per permission (the host plays the user; by default Allow).</summary>
+        public static Func<string, Permission> UserAnswer { get; set; } = permission => Permission.Granted;
+
         /// <summary>What the user answered for a permission the app requests (the host plays the user).</summary>
         public void SetPermission(string permission, Permission result)
         {
