@@ -6,8 +6,6 @@ using Plugin.Notifications;
 using Plugin.Settings;
 using Plugin.Settings.Abstractions;
 using CalneFen.Controls;
-using CalneFen.MessagingItems;
-using CalneFen.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -16,6 +14,7 @@ namespace CalneFen
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class App : Application, INotifyPropertyChanged
     {
+        static readonly XLog.Logger Log = XLog.LogManager.Default.GetLogger("App");
         private bool _isLoggedIn;
 
         public static string AppVersion
@@ -223,7 +222,7 @@ namespace CalneFen
                 var regs = Db.Instance.GetRegistrations();
                 foreach (var reg in regs)
                 {
-                    var resp = await Web.SendParentsWatching(0, reg.ChildId);
+                    await Web.SendParentsWatching(0, reg.ChildId);
                 }
 
                 Log.Debug("Sleeping app...");

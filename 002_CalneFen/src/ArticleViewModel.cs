@@ -4,7 +4,6 @@ using FFImageLoading.Forms;
 using Plugin.Media.Abstractions;
 using Plugin.Share;
 using Plugin.Share.Abstractions;
-using Belnotia.Issue;
 using Xamarin.Forms;
 
 namespace CalneFen

@@ -26,7 +26,7 @@ namespace CalneFen
             ((Register)Parent).Close();
         }
 
-        private async Task OnPrimaryActionButtonClicked(object sender, EventArgs args)
+        private async void OnPrimaryActionButtonClicked(object sender, EventArgs args)
         {
             await (Parent as Register).GoToStep(this);
         }

@@ -178,7 +178,7 @@ namespace CalneFen
                 OnCancelCommand(this, new EventArgs());
         }
 
-        async void SendDoodleChat(Controls.SignaturePad doodle)
+        async void SendDoodleChat(SignaturePad doodle)
         {
             Log.Debug("Sending chat...");
             using (var dialog = UserDialogs.Instance.Loading(AppResources.Loading, null, null, true))

@@ -30,7 +30,7 @@ namespace CalneFen
         public static readonly BindableProperty ShowToolbarProperty = BindableProperty.Create("ShowToolbar", typeof(bool),
           typeof(CustomMap), false, BindingMode.TwoWay);
 
-        public static readonly BindableProperty SafezonesProperty = BindableProperty.Create("SafeZone", typeof(ObservableCollection<SafeZone>), typeof(CustomMap), null, BindingMode.TwoWay);
+        public static readonly BindableProperty SafezonesProperty = BindableProperty.Create("SafeZones", typeof(ObservableCollection<SafeZone>), typeof(CustomMap), null, BindingMode.TwoWay);
 
         public static readonly BindableProperty MapModeProperty = BindableProperty.Create("MapMode", typeof(MapMode), typeof(CustomMap), MapMode.Select, BindingMode.TwoWay);
         public static readonly BindableProperty MapProperty = BindableProperty.Create("Map", typeof(Mapsui.Map), typeof(CustomMap), null, BindingMode.TwoWay);

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Acr.UserDialogs;
-using Belnotia.Issue;
-using Belnotia.Librarys;
 using Xamarin.Forms;
 
 namespace CalneFen

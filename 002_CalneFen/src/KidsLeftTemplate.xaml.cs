@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace CalneFen {
-	[XamlFilePath ("Views\\Navigation\\Templates\\KidsLeftTemplate.xaml")]
 	public partial class KidsLeftTemplate : ViewCell {
 		
 		ProfileChildPage _profileChildPage;

@@ -22,7 +22,7 @@ namespace CalneFen
             ((Register)Parent).Close();
         }
 
-        async Task OnPrimaryActionButtonClicked(object sender, EventArgs args)
+        async void OnPrimaryActionButtonClicked(object sender, EventArgs args)
         {
             await (Parent as Register).GoToStep(this);
         }

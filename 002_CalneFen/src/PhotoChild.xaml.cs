@@ -2,8 +2,7 @@ using System;
 using System.Globalization;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
-using Belnotia.Constants;
-using Belnotia.Data;
+using CalneFen.cropper;
 using Xamarin.Forms;
 
 namespace CalneFen
@@ -160,7 +159,7 @@ namespace CalneFen
             ((Register)Parent).Close();
         }
 
-        async Task OnPrimaryActionButtonClicked(object sender, EventArgs args)
+        async void OnPrimaryActionButtonClicked(object sender, EventArgs args)
         {
             await (Parent as Register).GoToStep(this);
         }

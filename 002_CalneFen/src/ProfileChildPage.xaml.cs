@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using Plugin.Media.Abstractions;
 using CalneFen;
+using CalneFen.cropper;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace CalneFen
 {
-	[XamlFilePath("Views/Profile/ProfileChildPage.xaml")]
 	public partial class ProfileChildPage
 	{
 		private static readonly XLog.Logger Log = XLog.LogManager.Default.GetLogger("ProfilePage");

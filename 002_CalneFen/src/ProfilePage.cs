@@ -2,7 +2,7 @@ using System;
 using PCLStorage;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CalneFen.ViewModels;
+using CalneFen.cropper;
 using XLabs.Platform.Device;
 using UXDivers.Artina.Shared;
 using Acr.UserDialogs;

@@ -22,7 +22,7 @@ namespace CalneFen
             ((Register)this.Parent).Close();
         }
 
-        async Task OnPrimaryActionButtonClicked(object sender, EventArgs args)
+        async void OnPrimaryActionButtonClicked(object sender, EventArgs args)
         {
             buttonAccent.AbortAnimation("buttonAccent");
             (this.Parent as Register).GoToStep(this);

@@ -86,7 +86,7 @@ namespace CalneFen
             this.searchAddressNotSet.IsVisible = true;
         }
 
-        private async Task OnPrimaryActionButtonClicked(object sender, EventArgs args)
+        private async void OnPrimaryActionButtonClicked(object sender, EventArgs args)
         {
             await (this.Parent as Register).GoToStep(this);
         }

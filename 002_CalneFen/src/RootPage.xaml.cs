@@ -4,13 +4,10 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
-using SQLite.Net;
-using CalneFen.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using XLog;
 using SQLite;
-using IL.ListAdapters;
 using Plugin.Notifications;
 
 #endregion

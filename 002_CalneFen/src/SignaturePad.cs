@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Belnotia.Issue;
 using Xamarin.Forms;
 
 namespace CalneFen

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Acr.UserDialogs;
 using Plugin.Media.Abstractions;
 using Plugin.PushNotification;
-using Belnotia.Issue;
 using Xamarin.Forms;
 
 namespace CalneFen
