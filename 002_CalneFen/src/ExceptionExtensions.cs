@@ -5,7 +5,7 @@ namespace CalneFen
     public static class ExceptionExtensions
     {
         /// <summary>
-        /// Marks an exception as handled on purpose: it is dropped.
+        /// Marks a caught exception as deliberately ignored.
         /// </summary>
         public static void IgnoreException(this Exception exception)
         {

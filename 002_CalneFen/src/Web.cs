@@ -67,7 +67,7 @@ namespace CalneFen
 		{
 			get
 			{
-				var status = Resolver.Resolve<IDevice>().Network.InternetConnectionStatus();
+				var status = Resolver.Resolve<XLabs.Platform.Device.IDevice>().Network.InternetConnectionStatus();
 				if (status == NetworkStatus.NotReachable)
 				{
 					return false;
@@ -1150,14 +1150,6 @@ namespace CalneFen
             /// <summary>
             /// from is read from AppSettings when the object is created, not when it is sent.
             /// </summary>
-            public int from = (int)AppSettings.CustomerId;
-            public int level = 5;
-        }
-
-        public class BatteryMonitoringMessage : BaseJson
-        {
-            public int to;
-            public string @event = "batterymonitoring";
             public int from = (int)AppSettings.CustomerId;
             public int level = 5;
         }
