@@ -225,7 +225,7 @@ namespace CalneFen
                         Width = 10,
                         Color = Mapsui.Styles.Color.Transparent
                     },
-                    Fill = new Brush
+                    Fill = new Mapsui.Styles.Brush
                     {
                         Color = Mapsui.Styles.Color.FromArgb(100, 239, 178, 45)
                     }

@@ -56,7 +56,7 @@ namespace CalneFen
 			BindingContext = new MissionControlViewModel();
 			ViewModel.CustomerId = customerid;
 
-			mMap = FindByName<CustomMap>("map");
+			mMap = this.FindByName<CustomMap>("map");
 			mMap.OnMapInitialized += MMap_OnMapInitialized;
 
 			// Heartbeat subscription that publishes "updateLastUpdated" once a second for the
