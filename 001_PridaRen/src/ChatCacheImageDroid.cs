@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Android.App;
 using XLabs.Ioc;
 using XLabs.Platform.Device;
+using CalneFen;
 
 namespace PridaRen
 {

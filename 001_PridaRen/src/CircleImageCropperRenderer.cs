@@ -5,6 +5,7 @@ using Xamarin.Forms.Platform.Android;
 using CalneFen.cropper;
 using Android.Runtime;
 using System.ComponentModel;
+using CalneFen;
 
 namespace PridaRen
 {
@@ -83,16 +84,16 @@ namespace PridaRen
         {
             activity = Context as Android.App.Activity;
             var inflater = activity.LayoutInflater;
-            view = inflater.Inflate(Resource.Layout.image_cropper_crop_image, this, false);
+            view = inflater.Inflate(Resource.Layout.CropImageView, this, false);
             cropImageView = (CropImageView)view.FindViewById(Resource.Id.CropImageView);
-            buttonBar = (LinearLayout)view.FindViewById(Resource.Id.buttonBar);
-            var rotate_left = (Button)view.FindViewById(Resource.Id.rotateButton);
+            buttonBar = (LinearLayout)view.FindViewById(Resource.Id.buttonbar);
+            var rotate_left = (Button)view.FindViewById(Resource.Id.Button_rotate);
             rotate_left.Click += delegate
             {
                 cropImageView.RotateImage(ROTATE_NINETY_DEGREES);
             };
 
-            var btn_use = (Button)view.FindViewById(Resource.Id.btn_use);
+            var btn_use = (Button)view.FindViewById(Resource.Id.Button_crop);
             // Encodes the cropped bitmap as PNG at quality 100 and hands it to the Forms element
             // as a Base64 string; PNG ignores the quality value.
             btn_use.Click += delegate
@@ -107,7 +108,7 @@ namespace PridaRen
 
             // Shows the bundled avatar until an image is assigned, so the cropper never starts
             // blank.
-            cropImageView.SetImageBitmap(Android.Graphics.BitmapFactory.DecodeResource(Resources, Resource.Drawable.avatar));
+            cropImageView.SetImageBitmap(Android.Graphics.BitmapFactory.DecodeResource(Resources, Resource.Drawable.addavatar));
         }
 
         /// <summary>

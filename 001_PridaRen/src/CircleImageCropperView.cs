@@ -27,7 +27,7 @@ namespace PridaRen
 
         private void Initialize()
         {
-            Inflate(Context, Resource.Layout.image_cropper_crop_image, this);
+            Inflate(Context, Resource.Layout.CropImageView, this);
         }
 
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)

@@ -143,7 +143,7 @@ namespace PridaRen {
 																		using(Paint paint = new Paint(PaintFlags.AntiAlias)) {
 																				paint.Color = Android.Graphics.Color.Argb(210, 204, 222, 204);
 																				
-																				using(Drawable pin = Resources.GetDrawable(Resource.Drawable.pin_house_black)) {
+																				using(Drawable pin = Resources.GetDrawable(Resource.Drawable.marker)) {
 
 																						pin.SetBounds(0, 0, width, height);
 																						pin.Draw(canvas);

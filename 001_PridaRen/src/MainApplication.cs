@@ -20,6 +20,7 @@ using Xamarin.Forms;
 using System;
 using Plugin.CurrentActivity;
 using Application = Android.App.Application;
+using CalneFen;
 
 namespace PridaRen
 {

@@ -10,6 +10,8 @@ using Android.Runtime;
 using Android.Provider;
 
 using System.IO;
+using Path = System.IO.Path;
+using CalneFen;
 
 
 namespace PridaRen

@@ -9,6 +9,7 @@ using Android.Util;
 using Android.Widget;
 using Xamarin.Forms;
 using Application = Android.App.Application;
+using CalneFen;
 
 namespace PridaRen
 {

@@ -19,6 +19,7 @@ using Mapsui.Styles;
 
 using XLog;
 using System.Threading.Tasks;
+using ImageButton = Android.Widget.ImageButton;
 
 namespace PridaRen {
 		/// <summary>

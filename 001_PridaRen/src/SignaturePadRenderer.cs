@@ -4,6 +4,7 @@ using System.IO;
 using Xamarin.Forms.Platform.Android;
 using XLabs.Ioc;
 using XLabs.Platform.Device;
+using CalneFen;
 
 namespace PridaRen
 {

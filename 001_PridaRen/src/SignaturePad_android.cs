@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using XLabs.Ioc;
 using XLabs.Platform.Device;
+using CalneFen;
 
 namespace PridaRen
 {

@@ -2,6 +2,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using ZXing.Mobile;
+using CalneFen;
 
 namespace PridaRen
 {
@@ -9,7 +10,7 @@ namespace PridaRen
     /// NoHistory keeps the splash out of the back stack, so Back from MainActivity does not return
     /// here.
     /// </summary>
-    [Activity(Theme = "@style/Theme.Splash", Icon = "@drawable/ic_launcher_app", NoHistory = true, MainLauncher = true)]
+    [Activity(Theme = "@style/Theme.Splash", Icon = "@drawable/ic_launcher_APP", NoHistory = true, MainLauncher = true)]
     public class SplashActivity : Activity
     {
 

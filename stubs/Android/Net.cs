@@ -1,4 +1,4 @@
-// Stand-in for Android.Net (Mono.Android): the Uri of a resource or file, plus the namespaces 001 names without using.
+// Stand-in for Android.Net (Mono.Android): the Uri of a resource or file, plus the namespaces 001 imports without using them (held by a marker type).
 namespace Android.Net
 {
     public class Uri : Java.Lang.Object
@@ -15,7 +15,30 @@ namespace Android.Net
     }
 }
 
-namespace Android.Net.Http { }
-namespace Android.Webkit { }
-namespace Android.Provider { }
-namespace Android.Speech.Tts { }
+namespace Android.Net.Http
+{
+    static class NamespaceMarker
+    {
+    }
+}
+
+namespace Android.Webkit
+{
+    static class NamespaceMarker
+    {
+    }
+}
+
+namespace Android.Provider
+{
+    static class NamespaceMarker
+    {
+    }
+}
+
+namespace Android.Speech.Tts
+{
+    static class NamespaceMarker
+    {
+    }
+}
