@@ -12,6 +12,8 @@ using CalneFen.Controls;
 using Android.Content.Res;
 using XLog;
 
+[assembly: Xamarin.Forms.Dependency(typeof(PridaRen.AudioPlayer_Droid))]
+
 namespace PridaRen {
 		/// <summary>
 		/// Plays voice messages and bundled alert sounds. It uses the same voice.mp4 path as the

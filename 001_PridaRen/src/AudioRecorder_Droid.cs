@@ -14,6 +14,8 @@ using CalneFen.Controls;
 using Xamarin.Forms;
 using System.IO;
 
+[assembly: Xamarin.Forms.Dependency(typeof(PridaRen.AudioRecorder_Droid))]
+
 namespace PridaRen {
 		/// <summary>
 		/// Records microphone audio as AAC in MPEG-4 to a fixed voice.mp4 in the app data folder.

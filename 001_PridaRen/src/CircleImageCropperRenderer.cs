@@ -7,6 +7,8 @@ using Android.Runtime;
 using System.ComponentModel;
 using CalneFen;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CalneFen.CircleCropperView), typeof(PridaRen.CircleImageCropperRenderer))]
+
 namespace PridaRen
 {
     /// <summary>
@@ -84,7 +86,7 @@ namespace PridaRen
         {
             activity = Context as Android.App.Activity;
             var inflater = activity.LayoutInflater;
-            view = inflater.Inflate(Resource.Layout.CropImageView, this, false);
+            view = inflater.Inflate(Resource.Layout.CircleImageView, this, false);
             cropImageView = (CropImageView)view.FindViewById(Resource.Id.CropImageView);
             buttonBar = (LinearLayout)view.FindViewById(Resource.Id.buttonbar);
             var rotate_left = (Button)view.FindViewById(Resource.Id.Button_rotate);

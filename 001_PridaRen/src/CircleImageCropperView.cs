@@ -27,7 +27,7 @@ namespace PridaRen
 
         private void Initialize()
         {
-            Inflate(Context, Resource.Layout.CropImageView, this);
+            Inflate(Context, Resource.Layout.CircleImageView, this);
         }
 
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)

@@ -22,6 +22,8 @@ using XLog;
 
 using CalneFen;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CalneFen.CustomMap), typeof(PridaRen.CustomMapRenderer))]
+
 namespace PridaRen {
 		/// <summary>
 		/// Native map view for CustomMap. Layer 0 is kept as the base layer, and one marker layer

@@ -2,6 +2,8 @@ using System;
 using System.Globalization;
 using CalneFen;
 
+[assembly: Xamarin.Forms.Dependency(typeof(PridaRen.Localize))]
+
 namespace PridaRen
 {
     public class Localize : ILocalize

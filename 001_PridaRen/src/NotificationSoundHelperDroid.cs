@@ -13,6 +13,8 @@ using System.IO;
 using Path = System.IO.Path;
 using CalneFen;
 
+[assembly: Xamarin.Forms.Dependency(typeof(PridaRen.NotificationSoundHelperDroid))]
+
 
 namespace PridaRen
 {

@@ -11,6 +11,8 @@ using Xamarin.Forms;
 using Application = Android.App.Application;
 using CalneFen;
 
+[assembly: Xamarin.Forms.Dependency(typeof(PridaRen.Notifications_Droid))]
+
 namespace PridaRen
 {
     public class Notifications_Droid : ILocalNotification

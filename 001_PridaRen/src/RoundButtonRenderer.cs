@@ -21,6 +21,8 @@ using XLog;
 using System.Threading.Tasks;
 using ImageButton = Android.Widget.ImageButton;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CalneFen.RoundButton), typeof(PridaRen.RoundButtonRenderer))]
+
 namespace PridaRen {
 		/// <summary>
 		/// Shows a Forms RoundButton as a transparent native ImageButton and forwards taps to the

@@ -6,6 +6,8 @@ using XLabs.Ioc;
 using XLabs.Platform.Device;
 using CalneFen;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CalneFen.SignaturePad), typeof(PridaRen.SignaturePadRenderer))]
+
 namespace PridaRen
 {
     /// <summary>

@@ -27,6 +27,8 @@ using PridaRen;
 
 #endregion
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalneFen.LogParser_Droid))]
+
 namespace CalneFen {
 	[Activity (Label = "Belnotia", Icon = "@drawable/appicon", ScreenOrientation = ScreenOrientation.Portrait, Theme="@style/AppTheme", MainLauncher = false)]
 	[IntentFilter(new[] { "com.belnotia.newmessage" }, Categories = new[] { Android.Content.Intent.CategoryDefault })]

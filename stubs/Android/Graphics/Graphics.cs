@@ -54,6 +54,29 @@ namespace Android.Graphics
             return new Bitmap(bitmap);
         }
 
+        /// <summary>The part (x, y, width, height) of source.</summary>
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height) => CreateBitmap(source, x, y, width, height, null, false);
+
+        /// <summary>The part (x, y, width, height) of source, transformed by m (e.g. turned); the result is the size of the transformed part.</summary>
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
+        {
+            if (x < 0 || y < 0 || width <= 0 || height <= 0 || x + width > source.Width || y + height > source.Height)
+                throw new ArgumentException("x, y, width, height must lie within the bitmap");
+            var matrix = m?.Native ?? SKMatrix.Identity;
+            var bounds = matrix.MapRect(new SKRect(0, 0, width, height));
+            var result = new SKBitmap(new SKImageInfo((int)Math.Round(bounds.Width), (int)Math.Round(bounds.Height), SKColorType.Rgba8888, SKAlphaType.Premul));
+            using (var canvas = new SKCanvas(result))
+            using (var image = SKImage.FromBitmap(source.Native))
+            {
+                canvas.Clear(SKColors.Transparent);
+                canvas.Translate(-bounds.Left, -bounds.Top);
+                canvas.Concat(in matrix);
+                var sampling = filter ? new SKSamplingOptions(SKFilterMode.Linear, SKMipmapMode.None) : new SKSamplingOptions(SKFilterMode.Nearest, SKMipmapMode.None);
+                canvas.DrawImage(image, new SKRect(x, y, x + width, y + height), new SKRect(0, 0, width, height), sampling, null);
+            }
+            return new Bitmap(result);
+        }
+
         public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
         {
             var info = new SKImageInfo(dstWidth, dstHeight, SKColorType.Rgba8888, SKAlphaType.Premul);
@@ -216,6 +239,18 @@ namespace Android.Graphics
             : new SKSamplingOptions(SKFilterMode.Nearest, SKMipmapMode.None);
 
         protected override void Dispose(bool disposing) => _native.Dispose();
+    }
+
+    public class Matrix : Java.Lang.Object
+    {
+        internal SKMatrix Native { get; private set; } = SKMatrix.Identity;
+
+        /// <summary>Turns by degrees (clockwise on screen) about the origin, after what the matrix already does.</summary>
+        public bool PostRotate(float degrees)
+        {
+            Native = Native.PostConcat(SKMatrix.CreateRotationDegrees(degrees));
+            return true;
+        }
     }
 
     public class Path : Java.Lang.Object

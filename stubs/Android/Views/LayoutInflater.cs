@@ -43,9 +43,6 @@ namespace Android.Views
             var type = ViewType(element.Name.LocalName);
             var view = (View)Activator.CreateInstance(type, _context, new Android.Util.AttributeSet(id, attributes));
             view.Id = id;
-            var text = (string)element.Attribute(AndroidNs + "text");
-            if (text != null && view is Android.Widget.TextView textView)
-                textView.Text = text;
             foreach (var child in element.Elements())
                 ((ViewGroup)view).AddView(Build(child));
             return view;
