@@ -14,6 +14,7 @@ namespace CalneFen
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class App : Application, INotifyPropertyChanged
     {
+        static readonly XLog.Logger Log = XLog.LogManager.Default.GetLogger("App");
         private bool _isLoggedIn;
 
         public static string AppVersion

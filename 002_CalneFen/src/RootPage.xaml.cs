@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
-using CalneFen.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using XLog;
