@@ -31,8 +31,8 @@ namespace Xamarin.Forms
             Context = activity;
             if (IsInitialized)
                 return;
-            Device.PlatformServices = new AndroidPlatformServices();
-            Device.Info = new AndroidDeviceInfo(activity);
+            Device.PlatformServices = new AndroidPlatformServices(Launcher.MainLoop);
+            Device.Info = new AndroidDeviceInfo();
             Device.SetIdiom(TargetIdiom.Phone);
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
             IsInitialized = true;
@@ -46,15 +46,20 @@ namespace Xamarin.Forms.Platform.Android
     {
         static readonly HttpClient Http = new HttpClient();
 
-        static MainLoop Loop => Launcher.MainLoop;
+        readonly MainLoop _loop;
 
-        public bool IsInvokeRequired => !Loop.IsMainThread;
+        public AndroidPlatformServices(MainLoop loop)
+        {
+            _loop = loop;
+        }
+
+        public bool IsInvokeRequired => !_loop.IsMainThread;
 
         public string RuntimePlatform => Device.Android;
 
         public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-        public void BeginInvokeOnMainThread(Action action) => Loop.Post(action);
+        public void BeginInvokeOnMainThread(Action action) => _loop.Post(action);
 
         public Ticker CreateTicker() => new LoopTicker();
 
@@ -107,7 +112,7 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>Calls the callback on the main thread after each interval while it returns true.</summary>
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
-            Loop.PostDelayed(interval, () =>
+            _loop.PostDelayed(interval, () =>
             {
                 if (callback())
                     StartTimer(interval, callback);
@@ -120,14 +125,13 @@ namespace Xamarin.Forms.Platform.Android
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(Size.Zero);
     }
 
-    /// <summary>The screen of the device (its display metrics), in pixels and in device-independent units.</summary>
+    /// <summary>The screen of the device (the system's display metrics), in pixels and in device-independent units.</summary>
     sealed class AndroidDeviceInfo : DeviceInfo
     {
-        readonly global::Android.Util.DisplayMetrics _metrics;
+        readonly global::Android.Util.DisplayMetrics _metrics = global::Android.Content.Res.Resources.System.DisplayMetrics;
 
-        public AndroidDeviceInfo(Context context)
+        public AndroidDeviceInfo()
         {
-            _metrics = context.Resources.DisplayMetrics;
             CurrentOrientation = _metrics.HeightPixels >= _metrics.WidthPixels ? DeviceOrientation.Portrait : DeviceOrientation.Landscape;
         }
 

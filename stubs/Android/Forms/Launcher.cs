@@ -40,7 +40,8 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>Starts the app whose Android project is <paramref name="app"/>.</summary>
         public static void Start(Assembly app)
         {
-            _mainLoop = new MainLoop(Thread.CurrentThread);
+            if (MainLoop.Thread != Thread.CurrentThread)
+                _mainLoop = new MainLoop(Thread.CurrentThread);
             SynchronizationContext.SetSynchronizationContext(_mainLoop);
             var types = app.GetTypes();
             var applicationType = types.Single(t => t.IsDefined(typeof(ApplicationAttribute), false));
