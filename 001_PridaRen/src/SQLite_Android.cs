@@ -15,7 +15,7 @@ namespace PridaRen
     {
         public SQLiteConnection GetConnection()
         {
-            string path = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "belnotia.db3");
+            string path = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.Create), "belnotia.db3");
             return new SQLiteConnection(path);
         }
     }

@@ -14,11 +14,20 @@ namespace Android.App
         public Application()
         {
             _current = this;
+            CreateAppFolders();
         }
 
         public Application(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
         {
             _current = this;
+            CreateAppFolders();
+        }
+
+        /// <summary>Android makes the app's files folder before it starts the app; here .NET maps Personal and ApplicationData to folders under HOME.</summary>
+        static void CreateAppFolders()
+        {
+            System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.Create);
+            System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData, System.Environment.SpecialFolderOption.Create);
         }
 
         /// <summary>The application context: the application object created last (a plain one when none was created).</summary>

@@ -81,7 +81,7 @@ namespace Android.OS
         /// <summary>The shared storage folder of that kind, under the app's folder's "storage" here; created on use.</summary>
         public static Java.IO.File GetExternalStoragePublicDirectory(string type)
         {
-            var path = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "storage", type);
+            var path = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.Create), "storage", type);
             System.IO.Directory.CreateDirectory(path);
             return new Java.IO.File(path);
         }
