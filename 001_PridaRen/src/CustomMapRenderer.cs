@@ -22,6 +22,8 @@ using XLog;
 
 using CalneFen;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CalneFen.CustomMap), typeof(PridaRen.CustomMapRenderer))]
+
 namespace PridaRen {
 		/// <summary>
 		/// Native map view for CustomMap. Layer 0 is kept as the base layer, and one marker layer
@@ -143,7 +145,7 @@ namespace PridaRen {
 																		using(Paint paint = new Paint(PaintFlags.AntiAlias)) {
 																				paint.Color = Android.Graphics.Color.Argb(210, 204, 222, 204);
 																				
-																				using(Drawable pin = Resources.GetDrawable(Resource.Drawable.pin_house_black)) {
+																				using(Drawable pin = Resources.GetDrawable(Resource.Drawable.marker)) {
 
 																						pin.SetBounds(0, 0, width, height);
 																						pin.Draw(canvas);
