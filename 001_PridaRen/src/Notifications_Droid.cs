@@ -9,6 +9,9 @@ using Android.Util;
 using Android.Widget;
 using Xamarin.Forms;
 using Application = Android.App.Application;
+using CalneFen;
+
+[assembly: Xamarin.Forms.Dependency(typeof(PridaRen.Notifications_Droid))]
 
 namespace PridaRen
 {

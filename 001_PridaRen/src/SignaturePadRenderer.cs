@@ -4,6 +4,9 @@ using System.IO;
 using Xamarin.Forms.Platform.Android;
 using XLabs.Ioc;
 using XLabs.Platform.Device;
+using CalneFen;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CalneFen.SignaturePad), typeof(PridaRen.SignaturePadRenderer))]
 
 namespace PridaRen
 {

@@ -30,7 +30,7 @@ namespace CalneFen
         public static readonly BindableProperty ShowToolbarProperty = BindableProperty.Create("ShowToolbar", typeof(bool),
           typeof(CustomMap), false, BindingMode.TwoWay);
 
-        public static readonly BindableProperty SafezonesProperty = BindableProperty.Create("SafeZone", typeof(ObservableCollection<SafeZone>), typeof(CustomMap), null, BindingMode.TwoWay);
+        public static readonly BindableProperty SafezonesProperty = BindableProperty.Create("SafeZones", typeof(ObservableCollection<SafeZone>), typeof(CustomMap), null, BindingMode.TwoWay);
 
         public static readonly BindableProperty MapModeProperty = BindableProperty.Create("MapMode", typeof(MapMode), typeof(CustomMap), MapMode.Select, BindingMode.TwoWay);
         public static readonly BindableProperty MapProperty = BindableProperty.Create("Map", typeof(Mapsui.Map), typeof(CustomMap), null, BindingMode.TwoWay);
@@ -225,7 +225,7 @@ namespace CalneFen
                         Width = 10,
                         Color = Mapsui.Styles.Color.Transparent
                     },
-                    Fill = new Brush
+                    Fill = new Mapsui.Styles.Brush
                     {
                         Color = Mapsui.Styles.Color.FromArgb(100, 239, 178, 45)
                     }

@@ -23,8 +23,8 @@ namespace CalneFen
 		public const string ERROR = "ERROR";
 		public const string FAILEDTOKEN = "failed token";
 
-		const string BASEURL = "https://backend.example/DEV/index.php/parent";
-		const string WATCHBASEURL = "https://backend.example/DEV/index.php/watch";
+		const string BASEURL = "/DEV/index.php/parent";
+		const string WATCHBASEURL = "/DEV/index.php/watch";
 		public const string LOGINURL = "/login";
 		const string GETFRIENDS = "/friend/getlist";
 		const string GETFRIEND = "/friend/get";
@@ -67,7 +67,7 @@ namespace CalneFen
 		{
 			get
 			{
-				var status = Resolver.Resolve<IDevice>().Network.InternetConnectionStatus();
+				var status = Resolver.Resolve<XLabs.Platform.Device.IDevice>().Network.InternetConnectionStatus();
 				if (status == NetworkStatus.NotReachable)
 				{
 					return false;
@@ -78,7 +78,7 @@ namespace CalneFen
 
         public static string ParseUrl(string url, bool watch = false)
         {
-            return watch ? WATCHBASEURL + url : BASEURL + url;
+            return AppSettings.ServerHost + (watch ? WATCHBASEURL + url : BASEURL + url);
         }
 
 		/// <summary>
@@ -1150,14 +1150,6 @@ namespace CalneFen
             /// <summary>
             /// from is read from AppSettings when the object is created, not when it is sent.
             /// </summary>
-            public int from = (int)AppSettings.CustomerId;
-            public int level = 5;
-        }
-
-        public class BatteryMonitoringMessage : BaseJson
-        {
-            public int to;
-            public string @event = "batterymonitoring";
             public int from = (int)AppSettings.CustomerId;
             public int level = 5;
         }
