@@ -38,7 +38,7 @@ namespace DLToolkit.Forms.Controls
         /// </summary>
         public void RaiseFlowItemTapped(object item)
         {
-            FlowItemTapped?.Invoke(this, new ItemTappedEventArgs(null, item));
+            FlowItemTapped?.Invoke(this, new ItemTappedEventArgs(null, item, FlowItemsSource?.IndexOf(item) ?? -1));
         }
     }
 }
