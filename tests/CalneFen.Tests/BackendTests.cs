@@ -132,6 +132,22 @@ namespace CalneFen.Tests
             Assert.Equal(Web.ERROR, (await Web.VerifySerial("356000000000002", Iccid)).status);
         }
 
+        [Fact]
+        public async Task TheAddressSearchFindsTheStreetAndCityAsked()
+        {
+            AppSettings.GeoCoderHost = _host;
+            var found = new TaskCompletionSource<Address>();
+            var geoCoder = new GeoCoder();
+            geoCoder.OnAddressFound += (sender, e) => found.TrySetResult(e.Address);
+
+            geoCoder.GetAddress("street=Oudegracht&city=Utrecht");
+
+            var address = await found.Task.WaitAsync(TimeSpan.FromSeconds(10));
+            Assert.Equal("Oudegracht", address.Thoroughfare);
+            Assert.Equal("Utrecht", address.Locality);
+            Assert.Equal("NL", address.IsoCode);
+        }
+
         /// <summary>The calls Web.Register makes, in its order, for a new parent, this phone, a child and the watch.</summary>
         async Task<(int Parent, int Child, int Watch)> RegisterFamily()
         {
