@@ -7,7 +7,7 @@ using Android.Runtime;
 using System.ComponentModel;
 using CalneFen;
 
-[assembly: Xamarin.Forms.ExportRenderer(typeof(CalneFen.CircleCropperView), typeof(PridaRen.CircleImageCropperRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CalneFen.cropper.CircleCropperView), typeof(PridaRen.CircleImageCropperRenderer))]
 
 namespace PridaRen
 {
