@@ -67,6 +67,7 @@ namespace PridaRen
                 PushNotificationManager.DefaultNotificationChannelId = "DefaultChannel";
                 PushNotificationManager.DefaultNotificationChannelName = "General";
             }
+            CreateChannel();
         }
 
         public override void OnTerminate()

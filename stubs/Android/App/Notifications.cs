@@ -62,7 +62,7 @@ namespace Android.App
         /// <summary>The notifications in the status bar now, by id.</summary>
         public IReadOnlyDictionary<int, Notification> ActiveNotifications { get { lock (_active) return new Dictionary<int, Notification>(_active); } }
 
-        /// <summary>Every notification posted, in order.</summary>
+        /// <summary>Every notification shown, in order.</summary>
         public IReadOnlyList<Notification> Posted { get { lock (_active) return _posted.ToArray(); } }
 
         public void CreateNotificationChannel(NotificationChannel channel)
@@ -70,10 +70,16 @@ namespace Android.App
             lock (_active) _channels[channel.Id] = channel;
         }
 
+        /// <summary>From Android 8 (API 26) a notification is shown only on a channel the app has created; else it is dropped.</summary>
         public void Notify(int id, Notification notification)
         {
             lock (_active)
             {
+                if ((int)Android.OS.Build.VERSION.SdkInt >= 26 && (notification.ChannelId == null || !_channels.ContainsKey(notification.ChannelId)))
+                {
+                    Console.WriteLine("NotificationService: No Channel found for channelId=" + notification.ChannelId + ", notification dropped");
+                    return;
+                }
                 _active[id] = notification;
                 _posted.Add(notification);
             }
