@@ -110,9 +110,6 @@ namespace Android.Views
 
         public virtual bool OnTouchEvent(MotionEvent e) => false;
 
-        /// <summary>Hands a touch to the view, as the window does for a finger on it.</summary>
-        public virtual bool DispatchTouchEvent(MotionEvent e) => OnTouchEvent(e);
-
         public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
 
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
@@ -136,8 +133,6 @@ namespace Android.Views
         protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
 
         public View FindViewById(int id) => FindViewTraversal(id);
-
-        public T FindViewById<T>(int id) where T : View => (T)FindViewTraversal(id);
 
         internal virtual View FindViewTraversal(int id) => id != NoId && id == Id ? this : null;
 

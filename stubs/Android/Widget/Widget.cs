@@ -28,8 +28,6 @@ namespace Android.Widget
         public TextView(Context context) : base(context) { }
 
         public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-        public string Text { get; set; }
     }
 
     public class Button : TextView
