@@ -44,6 +44,7 @@ namespace PridaRen
             RegisterActivityLifecycleCallbacks(this);
 
             PushNotificationManager.Initialize(this, false, true, true);
+            CrossPushNotification.Current.NotificationHandler = PushNotificationsListener.Instance;
 
             CrossPushNotification.Current.OnNotificationReceived += (s, p) =>
             {

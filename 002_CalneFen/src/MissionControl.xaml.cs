@@ -139,7 +139,7 @@ namespace CalneFen
                 }
             }
 
-            // Android buttons report clicks through ClickrecordedAndroid as well; these handlers
+            // Android buttons report clicks through ClickrecordedAndroid, not Clicked; these handlers
             // are removed again in OnDisappearing.
             if (Device.RuntimePlatform == "Android")
             {

@@ -20,7 +20,7 @@ namespace CalneFen
         public event EventHandler Clicked;
 
         /// <summary>
-        /// Raised by the Android renderer's taps as well as Clicked.
+        /// Raised by the Android renderer's taps instead of Clicked.
         /// </summary>
         public event EventHandler ClickrecordedAndroid;
 
@@ -29,8 +29,10 @@ namespace CalneFen
             if (!IsEnabled)
                 return;
 
-            Clicked?.Invoke(this, EventArgs.Empty);
-            ClickrecordedAndroid?.Invoke(this, EventArgs.Empty);
+            if (Device.RuntimePlatform == Device.Android)
+                ClickrecordedAndroid?.Invoke(this, EventArgs.Empty);
+            else
+                Clicked?.Invoke(this, EventArgs.Empty);
         }
     }
 }

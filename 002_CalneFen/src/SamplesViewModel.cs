@@ -23,7 +23,6 @@ namespace CalneFen
                             new Sample(AppResources.Profile, typeof(ProfilePage)),
                             new Sample(AppResources.SchoolMode, typeof(CalendarPage)),
                             new Sample(AppResources.RegisterBelnotia, typeof(Register), true),
-                            new Sample(AppResources.Settings, typeof(Settings)),
                         }
                     },
                     new SampleCategory
