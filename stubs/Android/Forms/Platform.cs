@@ -13,7 +13,7 @@ namespace Xamarin.Forms.Platform.Android
     /// <summary>
     /// The activity's content. It answers the app's modal navigation (the Application's navigation ends here) and follows
     /// main page, flyout and navigation page changes. A page on screen gets Appearing, a page that leaves it Disappearing,
-    /// and each element shown gets the renderer registered for its type (SetElement), as on the device.
+    /// and each element shown gets the renderer registered for its type (SetElement), laid out at the screen's size, as on the device.
     /// </summary>
     sealed class Platform : INavigation
     {
@@ -137,6 +137,10 @@ namespace Xamarin.Forms.Platform.Android
                 return element;
             var renderer = Internals.Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(visual, _context);
             renderer.SetElement(visual);
+            // The native view is laid out on a later pass of the main loop (after the page appeared), at the screen's size.
+            var screen = global::Android.Content.Res.Resources.System.DisplayMetrics;
+            if (renderer is global::Android.Views.View view)
+                Launcher.MainLoop.Post(() => view.Layout(0, 0, screen.WidthPixels, screen.HeightPixels));
             return renderer;
         }
 
@@ -192,15 +196,20 @@ namespace Xamarin.Forms.Platform.Android
             };
         }
 
-        /// <summary>A list shows its rows: each row's view gets its renderers, also for rows added later.</summary>
+        /// <summary>A list shows its rows: each row's view gets its renderers and the row appears, also for rows added later.</summary>
         void Follow(ListView list)
         {
             var rows = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            var shown = new HashSet<Cell>();
             void RenderRows()
             {
                 foreach (var cell in rows.OfType<ViewCell>().ToList())
                     if (cell.View != null)
+                    {
                         Render(cell.View);
+                        if (shown.Add(cell))
+                            cell.SendAppearing();
+                    }
             }
             ((INotifyCollectionChanged)rows).CollectionChanged += (s, e) => RenderRows();
             RenderRows();
