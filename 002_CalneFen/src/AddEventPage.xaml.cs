@@ -96,6 +96,13 @@ namespace CalneFen
 			await App.Navigation.PopModalAsync();
 		}
 
+		async void OnIconTapped(object sender, EventArgs e)
+		{
+			var selector = new IconSelectorPage();
+			selector.OnItemSelected += (selected) => ViewModel.NewEvent.Icon = selected.Name;
+			await Navigation.PushModalAsync(selector);
+		}
+
 		async void OnAddEventButtonClicked(object sender, EventArgs e)
 		{
 			// Listeners are notified only after the save, so a refresh sees the new event.

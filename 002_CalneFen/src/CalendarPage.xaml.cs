@@ -128,17 +128,21 @@ namespace CalneFen
                     day.CalendarDayViewModel.BackgroundColor = ParseDayColor(counter);
                     day.CalendarDayViewModel.TextColor = ParseDayTextColor(counter);
 
-                    // Each change in a day view reloads every column from the database.
-                    day.OnEventsChanged += (sender, e) =>
-                    {
-                        UpdateWithEvents();
-                    };
+                    // Each change in a day view reloads every column from the database. This runs on
+                    // every reload, so the handler is taken off first to keep it subscribed once.
+                    day.OnEventsChanged -= Day_OnEventsChanged;
+                    day.OnEventsChanged += Day_OnEventsChanged;
                 }
                 // Runs for every child, day view or not, so the day views' position in the grid's
                 // child order fixes their weekday. In XAML order that gives Monday to Thursday in
                 // column 0 and Friday to Sunday in column 1.
                 counter++;
             }
+        }
+
+        void Day_OnEventsChanged(object sender, EventArgs e)
+        {
+            UpdateWithEvents();
         }
 
         public async void UpdateWithEvents(Grid grid)
