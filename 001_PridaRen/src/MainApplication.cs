@@ -27,7 +27,7 @@ namespace PridaRen
     public class MainApplication : Application, Application.IActivityLifecycleCallbacks
     {
         public static FastFileTarget FileLog;
-        protected static readonly Logger Log = LogManager.Default.GetLogger(nameof(MainApplication));
+        protected static Logger Log => LogManager.Default.GetLogger(nameof(MainApplication));
         public MainApplication(IntPtr handle, Android.Runtime.JniHandleOwnership transer)
           : base(handle, transer)
         {

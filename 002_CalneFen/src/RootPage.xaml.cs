@@ -80,6 +80,8 @@ namespace CalneFen {
                     // even if the push throws.
                     AppSettings.ShowWalkhrough = false;
                     await Navigation.PushModalAsync(new Walkthrough(), true);
+                    // The rest waits until the walkthrough closes and this page appears again.
+                    return;
                 }
                 // _init becomes true only at the end of InitializeMasterDetail, so until then each
                 // appearance subscribes to SOS and schedules initialization after 500 ms on the

@@ -37,7 +37,7 @@ namespace CalneFen {
 		/// <summary>
 		/// Logger
 		/// </summary>
-		protected static readonly Logger Log = LogManager.Default.GetLogger("PushNotificationsListener");
+		protected static Logger Log => LogManager.Default.GetLogger("PushNotificationsListener");
 
 
 		protected override void OnCreate (Bundle bundle) {
