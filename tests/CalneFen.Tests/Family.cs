@@ -31,6 +31,9 @@ namespace CalneFen.Tests
         public const string UserName = "piet";
         public const string Password = "Secret1!";
         public const string ChildName = "Kim";
+        public const string Imei2 = "356000000000002";
+        public const string Iccid2 = "8931000000000000002";
+        public const string ChildName2 = "Sem";
 
         public static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
@@ -47,6 +50,10 @@ namespace CalneFen.Tests
         public int Watch { get; private set; }
         public int Phone { get; private set; }
 
+        /// <summary>The second child's customer id and watch device id (0 unless started with a second child).</summary>
+        public int Child2 { get; private set; }
+        public int Watch2 { get; private set; }
+
         /// <summary>The app's root page (menu and detail).</summary>
         public static RootPage Root => Application.Current?.MainPage as RootPage;
 
@@ -54,16 +61,16 @@ namespace CalneFen.Tests
         public bool MainMenuInFront => Root?.Master is MainMenu menu && Launcher.PageInFront is MissionControl
             && ((SamplesViewModel)menu.BindingContext).ListItems.Any(i => i.CustomerId == Child);
 
-        /// <summary>Registers the family and starts the app signed in on the main menu.</summary>
-        public static Family Start()
+        /// <summary>Registers the family (with a second child and watch if asked) and starts the app signed in on the main menu.</summary>
+        public static Family Start(bool secondChild = false)
         {
-            var family = Register();
+            var family = Register(secondChild);
             family.StartApp();
             return family;
         }
 
         /// <summary>Registers the family on a new backend stand-in; the app is not started yet.</summary>
-        public static Family Register()
+        public static Family Register(bool secondChild = false)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -108,6 +115,22 @@ namespace CalneFen.Tests
             }).GetAwaiter().GetResult();
             Assert.True(alert == null, alert?.Message);
             Assert.True(AppSettings.IsConfigured);
+            if (secondChild)
+            {
+                // The wizard again for another watch: Web.Register registers the last child.
+                Db.Instance.SaveRegistration(new Registration
+                {
+                    Imei = Imei2, Iccid = Iccid2, FirstName = ChildName2, LastName = "Jansen", Gender = (int)EnumGenders.Male,
+                    Birthday = new DateTime(2013, 9, 1), Avatar = Constants.Image.PlaceHolderAvatar
+                });
+                alert = Task.Run(async () =>
+                {
+                    var group = await Web.GetOrCreateGroup(Imei2);
+                    Assert.Equal(Web.OK, group.status);
+                    return await Web.Register(group.value.group, group.value.exist);
+                }).GetAwaiter().GetResult();
+                Assert.True(alert == null, alert?.Message);
+            }
 
             family.Read();
             AppContext.SetData(Key, new object[] { family.Backend, family._backend });
@@ -135,6 +158,9 @@ namespace CalneFen.Tests
             Phone = AppSettings.DeviceId;
             Child = child.ChildId;
             Watch = child.BelnotiaId;
+            var child2 = Db.Instance.GetRegistration(Imei2);
+            Child2 = child2?.ChildId ?? 0;
+            Watch2 = child2?.BelnotiaId ?? 0;
         }
 
         /// <summary>
