@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Plugin.Notifications;
@@ -265,6 +266,7 @@ namespace CalneFen
 
                 }
 
+                int oldMessageId = Db.Instance.GetLastMessageId((int)AppSettings.CustomerId);
                 var newChats = await Web.DownloadNewChats();
                 // Posted to the main thread because NewChatsAvailable subscribers may update the
                 // UI.
@@ -272,7 +274,8 @@ namespace CalneFen
                 {
                     if (newChats)
                     {
-                        MessagingCenter.Send(new object(), "NewChatsAvailable");
+                        foreach (var id in Db.Instance.GetNewChats((int)AppSettings.CustomerId, oldMessageId).Select(x => (int)x.FromCustomerId).Distinct())
+                            MessagingCenter.Send(new object(), "NewChatsAvailable", id);
                     }
                     
                 });

@@ -76,8 +76,6 @@ namespace CalneFen
                             chat.FromCustomerId = json.GetValue("fromcustomerid").Value<long>();
                             chat.ToCustomerId = AppSettings.CustomerId;
                             chat.Message = text;
-                            // The visual timestamp is stored without ToLocalTime, which the text
-                            // and voice branches do apply.
                             chat.TimeStamp = AndroidTime.From(json.GetValue("timestamp").Value<long>());
 
                             Db.Instance.SaveChat(chat);
@@ -120,7 +118,7 @@ namespace CalneFen
                         chat.FromCustomerId = json.GetValue("fromcustomerid").Value<long>();
                         chat.ToCustomerId = AppSettings.CustomerId;
                         chat.Message = messagetext;
-                        chat.TimeStamp = AndroidTime.From(json.GetValue("timestamp").Value<long>()).ToLocalTime();
+                        chat.TimeStamp = AndroidTime.From(json.GetValue("timestamp").Value<long>());
 
                         Db.Instance.SaveChat(chat);
 
@@ -136,7 +134,7 @@ namespace CalneFen
                         chat.FromCustomerId = json.GetValue("fromcustomerid").Value<long>();
                         chat.ToCustomerId = AppSettings.CustomerId;
                         chat.Message = audiofile;
-                        chat.TimeStamp = AndroidTime.From(json.GetValue("timestamp").Value<long>()).ToLocalTime();
+                        chat.TimeStamp = AndroidTime.From(json.GetValue("timestamp").Value<long>());
 
                         Db.Instance.SaveChat(chat);
 

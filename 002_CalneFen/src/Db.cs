@@ -474,6 +474,7 @@ namespace CalneFen
                     Message = i.Message,
                     MessageType = i.MessageType,
                     ThreadId = i.ThreadId,
+                    TimeStamp = i.TimeStamp,
                     ToCustomerId = i.ToCustomerId,
                     FromCustomerId = i.FromCustomerId
                 })
@@ -488,6 +489,7 @@ namespace CalneFen
                     MessageId = i.MessageId,
                     MessageType = i.MessageType,
                     ThreadId = i.ThreadId,
+                    TimeStamp = i.TimeStamp,
                     ToCustomerId = i.ToCustomerId,
                     FromCustomerId = i.FromCustomerId
                 })

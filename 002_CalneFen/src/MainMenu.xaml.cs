@@ -166,10 +166,7 @@ namespace CalneFen
                                 ((NavigationPage)((RootPage)(Parent)).Detail).CurrentPage;
                             if (page.GetType() == typeof(ChatMessagesList))
                             {
-                                // This is sent without an id, so only subscribers registered as
-                                // <object> receive it. The <object, int> handler in this
-                                // constructor does not.
-                                MessagingCenter.Send<Object>(new Object(), "NewChatsAvailable");
+                                MessagingCenter.Send<Object, int>(new Object(), "NewChatsAvailable", (int)((ChatMessagesList)page).CustomerId);
                             }
 
                             foreach (var chat in Db.Instance.GetNewChats((int)AppSettings.CustomerId, oldMessageId))
@@ -268,12 +265,14 @@ namespace CalneFen
             // Battery levels and chats are fetched on every appearance, on top of the timer-driven
             // updates.
             await Web.SendBatteryMonitoring(5);
+            int oldMessageId = Db.Instance.GetLastMessageId((int)AppSettings.CustomerId);
             var newChats = await Web.DownloadNewChats();
             Device.BeginInvokeOnMainThread(() =>
             {
                 if (newChats)
                 {
-                    MessagingCenter.Send<Object>(new Object(), "NewChatsAvailable");
+                    foreach (var id in Db.Instance.GetNewChats((int)AppSettings.CustomerId, oldMessageId).Select(x => (int)x.FromCustomerId).Distinct())
+                        MessagingCenter.Send<Object, int>(new Object(), "NewChatsAvailable", id);
                 }
             });
 
