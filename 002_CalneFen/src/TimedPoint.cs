@@ -11,9 +11,7 @@ namespace CalneFen
 		{
 			this.x = x;
 			this.y = y;
-			// Ticks are 100 ns units, so multiplying by 1000 gives a scale far finer than time
-			// elapsed; it can overflow long for current dates.
-			this.timestamp = DateTime.Now.Ticks * 1000;
+			this.timestamp = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
 		}
 		public TimedPoint (float x,float y,long timestamp)
 		{
