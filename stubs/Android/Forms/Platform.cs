@@ -15,8 +15,10 @@ namespace Xamarin.Forms.Platform.Android
     /// main page, flyout and navigation page changes. A page on screen gets Appearing, a page that leaves it Disappearing,
     /// and each element shown gets the renderer registered for its type (SetElement), as on the device.
     /// </summary>
-    sealed class Platform : INavigation
+    public sealed class Platform : INavigation
     {
+        static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), null);
+
         readonly Context _context;
         readonly Application _application;
         readonly List<Page> _modals = new List<Page>();
@@ -124,9 +126,13 @@ namespace Xamarin.Forms.Platform.Android
                     case NavigationPage navigation: Follow(navigation); break;
                     case FlyoutPage flyout: Follow(flyout); break;
                     case ListView list: Follow(list); break;
+                    case CarouselPage carousel: Follow(carousel); break;
                 }
             }
         }
+
+        /// <summary>The renderer made for the element when it was shown, or null.</summary>
+        public static IVisualElementRenderer GetRenderer(VisualElement element) => (IVisualElementRenderer)element.GetValue(RendererProperty);
 
         object CreateRenderer(Element element)
         {
@@ -137,6 +143,7 @@ namespace Xamarin.Forms.Platform.Android
                 return element;
             var renderer = Internals.Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(visual, _context);
             renderer.SetElement(visual);
+            visual.SetValue(RendererProperty, renderer);
             return renderer;
         }
 
@@ -189,6 +196,20 @@ namespace Xamarin.Forms.Platform.Android
                 old?.SendDisappearing();
                 Launcher.OnFrontChanged(this);
                 Appear(page);
+            };
+        }
+
+        /// <summary>A carousel's child that slides into view appears and the one that slides out disappears (the view pager attaches and detaches their views).</summary>
+        void Follow(CarouselPage carousel)
+        {
+            ContentPage old = null;
+            carousel.PropertyChanging += (s, e) => old = e.PropertyName == nameof(CarouselPage.CurrentPage) ? carousel.CurrentPage : old;
+            carousel.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName != nameof(CarouselPage.CurrentPage) || carousel.CurrentPage == old || !IsOnScreen(carousel))
+                    return;
+                old?.SendDisappearing();
+                carousel.CurrentPage?.SendAppearing();
             };
         }
 
