@@ -75,9 +75,7 @@ namespace CalneFen
             set
             {
                 _address = value;
-                // The event is raised with the name "Address", not "RegisteredAddress", so
-                // bindings to RegisteredAddress are not notified by this setter.
-                RaisePropertyChanged(nameof(Address));
+                RaisePropertyChanged(nameof(RegisteredAddress));
             }
         }
         #endregion

@@ -64,11 +64,15 @@ namespace CalneFen.Tests
                 parent.FindByName<Picker>("genderPicker").SelectedIndex = 1;
                 parent.FindByName<Entry>("email").Text = "els@example.org";
                 parent.FindByName<Entry>("username").Text = "els";
-                parent.FindByName<Entry>("password").Text = "secret";
-                Assert.Equal(AppResources.PasswordAddDigit, parent.FindByName<Label>("passwordHint").Text);
-                parent.FindByName<Entry>("password").Text = "Secret12!";
-                Assert.False(parent.FindByName<Label>("passwordHint").IsVisible);
-                parent.FindByName<Entry>("repeatpassword").Text = "Secret12!";
+                var password = parent.FindByName<Entry>("password");
+                var hint = parent.FindByName<Label>("passwordHint");
+                password.Text = "secret";
+                Assert.Equal(AppResources.PasswordAddDigit, hint.Text);
+                password.Text = "Secret12!";
+                Assert.Equal(AppResources.PasswordGreatNotPerfect, hint.Text);
+                password.Text = "Secret12!xyz";
+                Assert.False(hint.IsVisible);
+                parent.FindByName<Entry>("repeatpassword").Text = "Secret12!xyz";
                 parent.FindByName<Switch>("acceptTerms").IsToggled = true;
                 Next(parent);
 
@@ -218,7 +222,6 @@ namespace CalneFen.Tests
             var backend = Backend.Start(_host);
             AppSettings.ServerHost = _host;
             AppSettings.GeoCoderHost = _host;
-            Launcher.PageCameToFront += (sender, page) => Console.WriteLine("[front] " + page.GetType().Name);
             Launcher.Start(typeof(MainApplication).Assembly);
             return backend;
         }
