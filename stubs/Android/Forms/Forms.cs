@@ -35,6 +35,8 @@ namespace Xamarin.Forms
             Device.Info = new AndroidDeviceInfo();
             Device.SetIdiom(TargetIdiom.Phone);
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
+            // A page's DisplayAlert: the user taps its button (the accept button when it has two).
+            MessagingCenter.Subscribe<Page, AlertArguments>(typeof(Forms), Page.AlertSignalName, (page, alert) => alert.SetResult(alert.Accept != null));
             IsInitialized = true;
         }
     }

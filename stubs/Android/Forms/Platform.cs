@@ -132,6 +132,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (!(element is VisualElement visual))
                 return element;
+            visual.IsPlatformEnabled = true;
             var type = Internals.Registrar.Registered.GetHandlerTypeForObject(visual);
             if (type == null || !typeof(IVisualElementRenderer).IsAssignableFrom(type))
                 return element;
