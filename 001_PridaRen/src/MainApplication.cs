@@ -20,6 +20,7 @@ using Xamarin.Forms;
 using System;
 using Plugin.CurrentActivity;
 using Application = Android.App.Application;
+using CalneFen;
 
 namespace PridaRen
 {
@@ -66,6 +67,7 @@ namespace PridaRen
                 PushNotificationManager.DefaultNotificationChannelId = "DefaultChannel";
                 PushNotificationManager.DefaultNotificationChannelName = "General";
             }
+            CreateChannel();
         }
 
         public override void OnTerminate()

@@ -10,6 +10,10 @@ using Android.Runtime;
 using Android.Provider;
 
 using System.IO;
+using Path = System.IO.Path;
+using CalneFen;
+
+[assembly: Xamarin.Forms.Dependency(typeof(PridaRen.NotificationSoundHelperDroid))]
 
 
 namespace PridaRen

@@ -19,6 +19,9 @@ using Mapsui.Styles;
 
 using XLog;
 using System.Threading.Tasks;
+using ImageButton = Android.Widget.ImageButton;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CalneFen.RoundButton), typeof(PridaRen.RoundButtonRenderer))]
 
 namespace PridaRen {
 		/// <summary>
