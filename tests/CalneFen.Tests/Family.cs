@@ -110,23 +110,27 @@ namespace CalneFen.Tests
             Assert.True(AppSettings.IsConfigured);
 
             family.Read();
-            AppContext.SetData(Key, new object[] { family.Backend, family._backend });
             return family;
         }
 
-        /// <summary>In a later AppProcess.Run on the same home: the family registered there, with its backend still running.</summary>
+        /// <summary>
+        /// In a later AppProcess.Run (on the same home: the phone restarted; on another: a second phone): the family
+        /// registered last, with its backend still running. The app is not started yet.
+        /// </summary>
         public static Family Again()
         {
             // Kept process-wide, as the earlier process's Family is another load of this class.
             var earlier = (object[])AppContext.GetData(Key);
-            var family = new Family { Backend = (string)earlier[0], _backend = (WebApplication)earlier[1] };
             typeof(MainApplication).Assembly.GetTypes();
             Forms.Init(null, null);
-            family.Read();
-            return family;
+            return new Family
+            {
+                Backend = (string)earlier[0], _backend = (WebApplication)earlier[1],
+                Parent = (int)earlier[2], Child = (int)earlier[3], Watch = (int)earlier[4], Phone = (int)earlier[5]
+            };
         }
 
-        static string Key => "CalneFen.Tests.Family:" + Environment.GetEnvironmentVariable("HOME");
+        const string Key = "CalneFen.Tests.Family";
 
         void Read()
         {
@@ -135,6 +139,7 @@ namespace CalneFen.Tests
             Phone = AppSettings.DeviceId;
             Child = child.ChildId;
             Watch = child.BelnotiaId;
+            AppContext.SetData(Key, new object[] { Backend, _backend, Parent, Child, Watch, Phone });
         }
 
         /// <summary>
@@ -169,9 +174,10 @@ namespace CalneFen.Tests
             return JArray.Parse(Http.GetStringAsync(Backend + "/stub/state/" + table).GetAwaiter().GetResult());
         }
 
+        /// <summary>Stops the backend (off the app's main thread, whose loop no longer runs to finish the stop).</summary>
         public void Stop()
         {
-            _backend.StopAsync().Wait();
+            Task.Run(() => _backend.StopAsync()).Wait();
         }
     }
 }
