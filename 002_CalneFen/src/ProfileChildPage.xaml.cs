@@ -15,7 +15,7 @@ namespace CalneFen
 		private bool _photoChanged;
 		public EventHandler OnPhotoChanged; 
 
-		private static CircleCropperView _circleCropperView;
+		private CircleCropperView _circleCropperView;
 
 		public ProfileChildViewModel ViewModel
 		{
@@ -34,8 +34,6 @@ namespace CalneFen
 			{
 				Command = ViewModel.AddPictureCommand
 			});
-			// The cropper field is static, so creating another page replaces the cropper that
-			// every instance shares.
 			_circleCropperView = new CircleCropperView();
 			_circleCropperView.OnCropFinished += OnCropFinished;
 			ViewModel.OnPhotoSelected += OnPhotoSelected;

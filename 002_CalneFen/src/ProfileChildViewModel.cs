@@ -202,7 +202,7 @@ namespace CalneFen
 		public async Task InitFriends()
 		{
 			var friends = new List<User>();
-			var result = await Web.GetFriends (Registration.ChildId, Registration.ID);
+			var result = await Web.GetFriends (Registration.ChildId, Registration.BelnotiaId);
 			if (result != null && result.value != null) {
 				foreach (JToken item in result.value) {
 					// Placeholders keep the list length equal to the number of entries, so later
@@ -219,7 +219,7 @@ namespace CalneFen
 
 			if (result != null && result.status == "OK") {
 				foreach (JToken item in result.value) {
-					var friend = await Web.GetFriend(Registration.ChildId, Registration.ID, item.Value<int>("CustomerIdA"));
+					var friend = await Web.GetFriend(Registration.ChildId, Registration.BelnotiaId, item.Value<int>("CustomerIdA"));
 					if (friend != null && friend.status == "OK") {
 
 						var obj = friend.value[0].Value<JObject>();
@@ -277,7 +277,7 @@ namespace CalneFen
 				
 				if (childOld.FirstName != Registration.FirstName || childOld.MiddleName != Registration.MiddleName || childOld.LastName != Registration.LastName) {
 					var parent = Db.Instance.GetParent ();
-					var result = await Web.UpdateCustomer (Registration.ChildId, parent.GroupId, Registration.FirstName, Registration.MiddleName, Registration.LastName, Genders.Adults[Registration.Gender].Name, null, Languages.All[(int)parent.Language].Name, Roles.All[(int)parent.Role].Name, 0, null, null);
+					var result = await Web.UpdateCustomer (Registration.ChildId, parent.GroupId, Registration.FirstName, Registration.MiddleName, Registration.LastName, Genders.Adults[Registration.Gender].Name, null, Languages.All[(int)parent.Language].Name, 2, 0, null, null);
 					if (result != null && result.status == "OK") {
 						Log.Debug("Save succesful");
 					}
