@@ -21,6 +21,7 @@ using System;
 using Plugin.CurrentActivity;
 using Application = Android.App.Application;
 using CalneFen;
+using Newtonsoft.Json.Linq;
 
 namespace PridaRen
 {
@@ -53,11 +54,13 @@ namespace PridaRen
                 // started it, and DependencyService needs it.
                 Xamarin.Forms.Forms.Init(this, null);
                 ILocalNotification notifications = DependencyService.Get<ILocalNotification>();
-                if (notifications != null)
+                // The chat alert names the child a chat push ("value"[0].fromcustomerid) comes from;
+                // a push that is no chat from a registered child shows nothing here.
+                var from = JObject.FromObject(p.Data).SelectToken("value[0].fromcustomerid");
+                var reg = from == null ? null : Db.Instance.GetRegistration(from.Value<int>());
+                if (notifications != null && reg != null)
                 {
-                    // The chat alert always formats the description with a fixed placeholder
-                    // instead of push data.
-                    notifications.Send(AppResources.NewChattitle, string.Format(AppResources.NewChatdescription, "TEST"), DependencyService.Get<INotificationSoundHelper>().NewChatMessageSound);
+                    notifications.Send(AppResources.NewChattitle, string.Format(AppResources.NewChatdescription, reg.FirstName), DependencyService.Get<INotificationSoundHelper>().NewChatMessageSound);
                 }
             };
 

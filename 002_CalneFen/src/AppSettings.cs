@@ -113,6 +113,9 @@ namespace CalneFen
 
         const string GeoCoderHostKey = "geocoderhost_key";
         static readonly string GeoCoderHostDefault = "https://nominatim.openstreetmap.org";
+
+        const string YoutubeHostKey = "youtubehost_key";
+        static readonly string YoutubeHostDefault = "https://www.googleapis.com";
         
 		#endregion
 
@@ -249,6 +252,15 @@ namespace CalneFen
         {
             get { return AppSettingsInstance.GetValueOrDefault(GeoCoderHostKey, GeoCoderHostDefault); }
             set { AppSettingsInstance.AddOrUpdateValue(GeoCoderHostKey, value); }
+        }
+
+        /// <summary>
+        /// Scheme and host (and port) of the YouTube Data API the how-to videos are listed from.
+        /// </summary>
+        public static string YoutubeHost
+        {
+            get { return AppSettingsInstance.GetValueOrDefault(YoutubeHostKey, YoutubeHostDefault); }
+            set { AppSettingsInstance.AddOrUpdateValue(YoutubeHostKey, value); }
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ namespace CalneFen
 	public interface ILogParser
 	{
 		/// <summary>
-		/// One byte array per log entry.
+		/// One byte array per log file, each file whole.
 		/// </summary>
 		byte[][] GetLogs();
 	}

@@ -1,5 +1,8 @@
+using System;
 using System.Collections.ObjectModel;
+using System.Net.Http;
 using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
 
 namespace CalneFen
 {
@@ -12,10 +15,16 @@ namespace CalneFen
     }
 
     /// <summary>
-    /// The how-to videos page: its title and the list of videos.
+    /// The how-to videos page: its title and the list of videos, the items of the app's YouTube
+    /// playlist as the YouTube Data API (v3, playlistItems) lists them.
     /// </summary>
     public class YoutubeViewModel : ViewModelBase
     {
+        static readonly XLog.Logger Log = XLog.LogManager.Default.GetLogger("YoutubeViewModel");
+
+        public const string PlaylistId = "YOUR-YOUTUBE-PLAYLIST-ID";
+        public const string ApiKey = "YOUR-GOOGLE-API-KEY";
+
         string _title;
         public string Title
         {
@@ -26,12 +35,35 @@ namespace CalneFen
         public ObservableCollection<YoutubeItem> YoutubeItems { get; } = new ObservableCollection<YoutubeItem>();
 
         /// <summary>
-        /// Loads the video list for the given app version. Where the list comes from is not known
-        /// yet, so it stays empty.
+        /// Loads the video list (title, description, high thumbnail and video id of each item).
+        /// The version is not used by the list.
         /// </summary>
-        public Task InitDataAsync(string version)
+        public async Task InitDataAsync(string version)
         {
-            return Task.CompletedTask;
+            try
+            {
+                using (var client = new HttpClient())
+                {
+                    var json = JObject.Parse(await client.GetStringAsync(
+                        $"{AppSettings.YoutubeHost}/youtube/v3/playlistItems?part=snippet&maxResults=50&playlistId={PlaylistId}&key={ApiKey}"));
+                    YoutubeItems.Clear();
+                    foreach (var item in json["items"])
+                    {
+                        var snippet = item["snippet"];
+                        YoutubeItems.Add(new YoutubeItem
+                        {
+                            VideoId = (string)snippet.SelectToken("resourceId.videoId"),
+                            Title = (string)snippet["title"],
+                            Description = (string)snippet["description"],
+                            HighThumbnailUrl = (string)snippet.SelectToken("thumbnails.high.url")
+                        });
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Error("Could not load the videos: " + e.Message);
+            }
         }
     }
 }

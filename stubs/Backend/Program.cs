@@ -1,4 +1,4 @@
-// Stand-in for the app's backend server (https://backend.example/DEV/index.php/parent|watch) and its address search (Nominatim).
+// Stand-in for the app's backend server (https://backend.example/DEV/index.php/parent|watch), its address search (Nominatim) and its how-to video list (YouTube Data API).
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json.Nodes;
@@ -115,6 +115,35 @@ public static class Backend
                 v["balance"] = double.Parse(Str(b["balance"]), System.Globalization.CultureInfo.InvariantCulture);
             }
             return Results.Ok();
+        });
+
+        // Test-only: add a video to a YouTube playlist ({"playlistId","videoId","title","description"}).
+        app.MapPost("/stub/video", async (HttpRequest req) =>
+        {
+            var b = JsonNode.Parse(await new StreamReader(req.Body).ReadToEndAsync()).AsObject();
+            lock (s)
+            {
+                s.Add("videos", b);
+            }
+            return Results.Ok();
+        });
+
+        // The YouTube Data API's playlist items (part=snippet) of the playlist asked for, from the videos added.
+        app.MapGet("/youtube/v3/playlistItems", (HttpRequest req) =>
+        {
+            lock (s)
+            {
+                var items = s.Where("videos", "playlistId", req.Query["playlistId"]).Select(v => (JsonNode)new JsonObject
+                {
+                    ["snippet"] = new JsonObject
+                    {
+                        ["title"] = Str(v["title"]), ["description"] = Str(v["description"]),
+                        ["thumbnails"] = new JsonObject { ["high"] = new JsonObject { ["url"] = app.Urls.First().TrimEnd('/') + "/vi/" + Str(v["videoId"]) + "/hqdefault.jpg" } },
+                        ["resourceId"] = new JsonObject { ["kind"] = "youtube#video", ["videoId"] = Str(v["videoId"]) }
+                    }
+                });
+                return Results.Text(new JsonObject { ["items"] = new JsonArray(items.ToArray()) }.ToJsonString(), "application/json");
+            }
         });
 
         // Test-only, read-only: one table of the state (customers, devices, chats, outbox, payments, logs, ...).

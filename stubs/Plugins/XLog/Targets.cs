@@ -39,17 +39,13 @@ namespace XLog.NET.Targets
             }
         }
 
-        /// <summary>The last count lines of the file, each as UTF-8 bytes, oldest first.</summary>
+        /// <summary>The last count log files, each whole as bytes, oldest first; this target writes one file.</summary>
         public byte[][] GetLastLogs(int count)
         {
-            string[] lines;
             lock (_lock)
             {
-                if (!File.Exists(_path))
-                    return new byte[0][];
-                lines = File.ReadAllLines(_path, Encoding.UTF8);
+                return new[] { _path }.Where(File.Exists).Take(count).Select(File.ReadAllBytes).ToArray();
             }
-            return lines.Skip(Math.Max(0, lines.Length - count)).Select(l => Encoding.UTF8.GetBytes(l)).ToArray();
         }
     }
 }
