@@ -132,6 +132,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (!(element is VisualElement visual))
                 return element;
+            visual.IsPlatformEnabled = true;
             var type = Internals.Registrar.Registered.GetHandlerTypeForObject(visual);
             if (type == null || !typeof(IVisualElementRenderer).IsAssignableFrom(type))
                 return element;
@@ -139,6 +140,8 @@ namespace Xamarin.Forms.Platform.Android
             renderer.SetElement(visual);
             return renderer;
         }
+
+        internal IVisualElementRenderer RendererOf(VisualElement element) => _seen.TryGetValue(element, out var renderer) ? renderer as IVisualElementRenderer : null;
 
         void Follow(NavigationPage navigation)
         {
