@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Acr.UserDialogs;
+using Newtonsoft.Json.Linq;
+using PridaRen;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
@@ -58,6 +61,103 @@ namespace CalneFen.Tests
                 family.Stop();
             }
         }
+
+        /// <summary>
+        /// The Login page: a phone that never registered is told so, even with the right credentials. On the registered
+        /// phone whose stored password is refused (token and password: the Login page comes up), an empty password,
+        /// then a wrong one are refused; the right one signs in: token and credentials stored, the push token
+        /// registered, Login closed and the main menu with the child and its map in front.
+        /// </summary>
+        [Fact]
+        public void TheLoginPageSignsInARegisteredPhoneWithTheRightPasswordOnly()
+        {
+            var home = AppProcess.NewFolder();
+            AppProcess.Run(RegisteredOnly, home);
+            AppProcess.Run(OnAPhoneThatNeverRegistered);
+            AppProcess.Run(WithAPasswordChangedElsewhere, home);
+        }
+
+        static void RegisteredOnly() => Family.Register();
+
+        static void OnAPhoneThatNeverRegistered()
+        {
+            var family = Family.Again();
+            AppSettings.ServerHost = family.Backend;
+            AppSettings.ShowWalkhrough = false;
+            Launcher.Start(typeof(MainApplication).Assembly);
+            var login = InFront<Login>();
+
+            SignIn(login, Family.UserName, Family.Password, AppResources.DeviceNotRegistered);
+
+            Assert.Same(login, Launcher.PageInFront);
+            Assert.False(AppSettings.IsConfigured);
+            Assert.True(string.IsNullOrEmpty(AppSettings.Token));
+        }
+
+        static void WithAPasswordChangedElsewhere()
+        {
+            var family = Family.Again();
+            AppSettings.Token = "expired";
+            AppSettings.Password = "Secret0!";
+            try
+            {
+                Launcher.Start(typeof(MainApplication).Assembly);
+                var login = InFront<Login>();
+                // The page tries the stored credentials once more.
+                Assert.True(Launcher.MainLoop.RunUntil(() => Shown(AppResources.InvalidUsernameOrPassword) == 1, Family.Wait));
+                Assert.False(App.Instance.IsLoggedIn);
+
+                SignIn(login, Family.UserName, "", AppResources.EmptyUsernameOrPassword);
+                SignIn(login, Family.UserName, "Secret2!", AppResources.InvalidUsernameOrPassword);
+                Assert.Same(login, Launcher.PageInFront);
+                Assert.False(Phone(family).ContainsKey("pushtoken"));
+
+                SignIn(login, Family.UserName, Family.Password, null);
+
+                Assert.True(Launcher.MainLoop.RunUntil(() => family.MainMenuInFront, Family.Wait), "front: " + Launcher.PageInFront);
+                Assert.Equal(Family.Password, AppSettings.Password);
+                Assert.Equal(Family.UserName, AppSettings.UserName);
+                Assert.True(AppSettings.IsConfigured);
+                Assert.Equal(family.Child, ((MissionControlViewModel)Launcher.PageInFront.BindingContext).CustomerId);
+                // The stored token is a session the backend accepts.
+                var token = AppSettings.Token;
+                Assert.Equal(Web.OK, (string)family.Post("/DEV/index.php/parent/avatar/get", new { customerid = family.Parent, sestoken = token })["status"]);
+                Assert.True(Phone(family).ContainsKey("pushtoken"));
+                Assert.Equal(AppSettings.PushToken, (string)Phone(family)["pushtoken"]);
+                Assert.Equal(1, Shown(AppResources.EmptyUsernameOrPassword));
+                Assert.Equal(2, Shown(AppResources.InvalidUsernameOrPassword));
+            }
+            finally
+            {
+                family.Stop();
+            }
+        }
+
+        static T InFront<T>() where T : Page
+        {
+            Assert.True(Launcher.MainLoop.RunUntil(() => Launcher.PageInFront is T, Family.Wait), "front: " + Launcher.PageInFront);
+            return (T)Launcher.PageInFront;
+        }
+
+        /// <summary>Types the username and password and taps Login; the alert it gives (none when null) shows.</summary>
+        static void SignIn(Login login, string user, string password, string alert)
+        {
+            var entries = login.Descendants().OfType<Entry>().ToList();
+            entries[0].Text = user;
+            entries[1].Text = password;
+            var before = Shown(alert);
+            ((IButtonController)login.FindByName<Button>("loginButton")).SendClicked();
+            if (alert != null)
+                Assert.True(Launcher.MainLoop.RunUntil(() => Shown(alert) > before, Family.Wait), "no alert " + alert);
+        }
+
+        static int Shown(string message)
+        {
+            lock (UserDialogs.Shown)
+                return UserDialogs.Shown.Count(d => d.Message == message);
+        }
+
+        static JObject Phone(Family family) => (JObject)family.State("devices").Single(d => (int)d["id"] == family.Phone);
 
         /// <summary>The Login pages that come to the front.</summary>
         static List<Login> Logins()
