@@ -22,7 +22,8 @@ namespace CalneFen.Tests
     /// the child's Registration in Db; UserName, Password in the settings). Use it inside an AppProcess body:
     /// <c>var family = Family.Start();</c> ends with the app started the example's way, signed in with the stored
     /// credentials (RootPage.OnAppearing) and the main menu with the child in front; <c>family.Stop()</c> stops the backend.
-    /// A later AppProcess.Run on the same home finds the family (and its still running backend) with <see cref="Again"/>.
+    /// A later AppProcess.Run (same home: the phone restarted; a new one: another phone) finds the family registered last
+    /// and its still running backend with <see cref="Again"/>.
     /// </summary>
     public sealed class Family
     {
