@@ -90,7 +90,7 @@ namespace CalneFen
 					_hint = PasswordHint.AddMixedCase;
 				else if (!ConditionNonAlpha)
 					_hint = PasswordHint.AddCharacter;
-				else if (score == 5)
+				else if (score == 4)
 					_hint = PasswordHint.Perfect;
 				else
 					_hint = PasswordHint.None;

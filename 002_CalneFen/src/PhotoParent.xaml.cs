@@ -62,7 +62,7 @@ namespace CalneFen
         static string PasswordHintText(PasswordScore score)
         {
             if (score >= PasswordScore.Strong)
-                return PasswordAdvisor.Hint == PasswordHint.Perfect ? null : AppResources.PasswordGreatNotPerfect;
+                return PasswordAdvisor.Hint == PasswordHint.None ? null : AppResources.PasswordGreatNotPerfect;
 
             switch (PasswordAdvisor.Hint)
             {
