@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Newtonsoft.Json;
@@ -70,8 +71,8 @@ namespace CalneFen.Tests
             return family;
         }
 
-        /// <summary>Registers the family on a new backend stand-in; the app is not started yet.</summary>
-        public static Family Register(bool secondChild = false)
+        /// <summary>A new backend stand-in on a free loopback port, the app's settings pointed at it; nobody registered yet.</summary>
+        public static Family NewBackend()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -81,6 +82,13 @@ namespace CalneFen.Tests
             family._backend = global::Backend.Start(family.Backend);
             AppSettings.ServerHost = family.Backend;
             AppSettings.GeoCoderHost = family.Backend;
+            return family;
+        }
+
+        /// <summary>Registers the family on a new backend stand-in; the app is not started yet.</summary>
+        public static Family Register(bool secondChild = false)
+        {
+            var family = NewBackend();
 
             // Db needs the app's dependencies registered (the app's assembly loaded, Forms initialised on this thread,
             // which the start then makes the main thread).
@@ -201,10 +209,11 @@ namespace CalneFen.Tests
             return JArray.Parse(Http.GetStringAsync(Backend + "/stub/state/" + table).GetAwaiter().GetResult());
         }
 
-        /// <summary>Stops the backend (off the app's main thread, whose loop no longer runs to finish the stop).</summary>
+        /// <summary>Stops the backend (off the app's main thread, whose loop no longer runs to finish the stop), cutting
+        /// connections the app still holds open after two seconds.</summary>
         public void Stop()
         {
-            Task.Run(() => _backend.StopAsync()).Wait();
+            Task.Run(() => _backend.StopAsync(new CancellationTokenSource(TimeSpan.FromSeconds(2)).Token)).Wait();
         }
     }
 }

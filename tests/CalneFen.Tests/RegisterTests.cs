@@ -26,7 +26,7 @@ namespace CalneFen.Tests
         const string Imei = "356000000000001";
         const string Iccid = "8931000000000000001";
 
-        static string _host;
+        static Family _family;
         static Register _register;
 
         static MainLoop Loop => Launcher.MainLoop;
@@ -36,7 +36,8 @@ namespace CalneFen.Tests
 
         static void WholeWizard()
         {
-            var backend = StartApp();
+            _family = Family.NewBackend();
+            Launcher.Start(typeof(MainApplication).Assembly);
             try
             {
                 OpenRegister();
@@ -92,22 +93,22 @@ namespace CalneFen.Tests
                 Next(Step<WifiSetup>());
                 Assert.True(Loop.RunUntil(() => !(Launcher.PageInFront is Register), Wait), "front: " + Launcher.PageInFront);
 
-                var customers = State("customers");
+                var customers = _family.State("customers");
                 var parentRow = customers.Single(c => (string)c["username"] == "els");
                 var childRow = customers.Single(c => (string)c["firstname"] == "Saar");
                 Assert.Equal(1, (int)parentRow["roleid"]);
                 Assert.Equal(2, (int)childRow["roleid"]);
-                var devices = State("devices");
+                var devices = _family.State("devices");
                 var phone = devices.Single(d => (int)d["devicetypeid"] == 3);
                 var watch = devices.Single(d => (string)d["uid"] == Imei);
                 Assert.Equal((string)childRow["id"], (string)watch["customerid"]);
-                Assert.Equal("Dorpsstraat", (string)State("addresses").Single()["street"]);
-                var avatars = State("avatars");
+                Assert.Equal("Dorpsstraat", (string)_family.State("addresses").Single()["street"]);
+                var avatars = _family.State("avatars");
                 Assert.Equal(2, avatars.Count);
 
                 var me = Db.Instance.GetParent();
                 Assert.Equal((int)parentRow["id"], me.CustomerId);
-                Assert.Equal((int)State("addresses").Single()["id"], Db.Instance.GetAddress().AddressId);
+                Assert.Equal((int)_family.State("addresses").Single()["id"], Db.Instance.GetAddress().AddressId);
                 var registration = Db.Instance.GetRegistration(Imei);
                 Assert.Equal((int)childRow["id"], registration.ChildId);
                 Assert.Equal((int)watch["id"], registration.BelnotiaId);
@@ -126,7 +127,7 @@ namespace CalneFen.Tests
             }
             finally
             {
-                Task.Run(() => backend.StopAsync()).Wait();
+                _family.Stop();
             }
         }
 
@@ -136,7 +137,8 @@ namespace CalneFen.Tests
         static void Mistakes()
         {
             const string Fake = "356000000000999";
-            var backend = StartApp();
+            _family = Family.NewBackend();
+            Launcher.Start(typeof(MainApplication).Assembly);
             try
             {
                 OpenRegister();
@@ -144,7 +146,7 @@ namespace CalneFen.Tests
 
                 // A watch the backend says is not genuine, typed in by hand.
                 using (var http = new HttpClient())
-                    Task.Run(() => http.PostAsync(_host + "/stub/serial", new StringContent("{\"imeicode\":\"" + Fake + "\",\"genuine\":false}", Encoding.UTF8, "application/json"))).Result.EnsureSuccessStatusCode();
+                    Task.Run(() => http.PostAsync(_family.Backend + "/stub/serial", new StringContent("{\"imeicode\":\"" + Fake + "\",\"genuine\":false}", Encoding.UTF8, "application/json"))).Result.EnsureSuccessStatusCode();
                 var scanning = Step<Scanning>();
                 var icon = scanning.FindByName<Label>("icon");
                 ((TapGestureRecognizer)icon.GestureRecognizers.Single()).SendTapped(icon);
@@ -192,12 +194,12 @@ namespace CalneFen.Tests
                 Assert.True(parent.FindByName<Label>("passwordsDoNotMatch").IsVisible);
 
                 foreach (var table in new[] { "customers", "devices", "addresses", "avatars" })
-                    Assert.Empty(State(table));
+                    Assert.Empty(_family.State(table));
                 Assert.False(AppSettings.IsConfigured);
             }
             finally
             {
-                Task.Run(() => backend.StopAsync()).Wait();
+                _family.Stop();
             }
         }
 
@@ -205,25 +207,6 @@ namespace CalneFen.Tests
         {
             lock (UserDialogs.Shown)
                 return UserDialogs.Shown.LastOrDefault(d => d.Title == title);
-        }
-
-        static JArray State(string table)
-        {
-            using (var http = new HttpClient())
-                return JArray.Parse(Task.Run(() => http.GetStringAsync(_host + "/stub/state/" + table)).Result);
-        }
-
-        static Microsoft.AspNetCore.Builder.WebApplication StartApp()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            _host = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var backend = Backend.Start(_host);
-            AppSettings.ServerHost = _host;
-            AppSettings.GeoCoderHost = _host;
-            Launcher.Start(typeof(MainApplication).Assembly);
-            return backend;
         }
 
         /// <summary>From a fresh start through the walkthrough to Login, then its "Register".</summary>

@@ -24,15 +24,9 @@ namespace CalneFen.Tests
 
         static void FreshStart()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var host = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var backend = Backend.Start(host);
+            var family = Family.NewBackend();
             try
             {
-                AppSettings.ServerHost = host;
-                AppSettings.GeoCoderHost = host;
                 var fronts = new List<Page>();
                 Launcher.PageCameToFront += (sender, page) => fronts.Add(page);
 
@@ -59,7 +53,7 @@ namespace CalneFen.Tests
             finally
             {
                 // Not on the app's main thread: the stop's continuations must not wait for its loop.
-                Task.Run(() => backend.StopAsync()).Wait();
+                family.Stop();
             }
         }
     }
