@@ -1,7 +1,6 @@
 // The Android host's part of the start: Android starts MainApplication and the MainLauncher activity; this prints what the screen shows until Enter is pressed.
 using System;
 using System.Threading;
-using Acr.UserDialogs;
 using CalneFen;
 using PridaRen;
 using Xamarin.Forms.Platform.Android;
@@ -19,7 +18,7 @@ public static class Program
         AppSettings.ServerHost = args[0];
         AppSettings.GeoCoderHost = args[0];
         Launcher.PageCameToFront += (sender, page) => Console.WriteLine($"[page] {page.GetType().Name}: {page.Title}");
-        UserDialogs.DialogShown += dialog => Console.WriteLine($"[{dialog.Kind}] {dialog.Title}: {dialog.Message}");
+        // Each dialog that shows is printed by the UserDialogs stand-in.
 
         Launcher.Start(typeof(MainApplication).Assembly);
 

@@ -97,7 +97,7 @@ namespace CalneFen.Tests
             UserDialogs.ActionSheetAnswer = source;
             Tap(avatarView);
             Assert.True(Launcher.MainLoop.RunUntil(() => Launcher.PageInFront is CircleCropperView cropper && cropper.Image != null, Family.Wait));
-            var view = (Android.Views.View)Launcher.RendererOf(Launcher.PageInFront);
+            var view = (Android.Views.View)Platform.GetRenderer(Launcher.PageInFront);
             Assert.True(view.FindViewById(PridaRen.Resource.Id.Button_crop).PerformClick());
             Assert.True(Launcher.MainLoop.RunUntil(() => Launcher.PageInFront == page, Family.Wait));
 

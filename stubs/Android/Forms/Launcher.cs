@@ -37,9 +37,6 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>The addresses the app opened in the browser (Device.OpenUri), oldest first.</summary>
         public static IReadOnlyList<Uri> OpenedUris { get { lock (Opened) return Opened.ToList(); } }
 
-        /// <summary>The renderer the platform made for an element it has shown, or null.</summary>
-        public static IVisualElementRenderer RendererOf(VisualElement element) => _platform?.RendererOf(element);
-
         /// <summary>Starts the app whose Android project is <paramref name="app"/>.</summary>
         public static void Start(Assembly app)
         {

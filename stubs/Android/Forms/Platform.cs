@@ -148,8 +148,6 @@ namespace Xamarin.Forms.Platform.Android
             return renderer;
         }
 
-        internal IVisualElementRenderer RendererOf(VisualElement element) => _seen.TryGetValue(element, out var renderer) ? renderer as IVisualElementRenderer : null;
-
         void Follow(NavigationPage navigation)
         {
             navigation.Pushed += (s, e) =>
