@@ -1443,6 +1443,7 @@ namespace CalneFen
         private static async Task<ResultJson> PostAsJson(string url, object body)
         {
             ResultJson result = null;
+            var retrying = false;
 
             // The callback runs on another thread and signals this event. Its using block disposes
             // the event after the wait, so a callback that arrives late gets
@@ -1484,8 +1485,8 @@ namespace CalneFen
                                         var password = AppSettings.Password;
                                         // Logging in again happens only when the app is configured
                                         // and has stored credentials. Otherwise nothing is
-                                        // requeued, and the caller waits the full 60 seconds and
-                                        // then gets back the failed-token result.
+                                        // requeued, and the caller gets back the failed-token
+                                        // result.
                                         if (AppSettings.IsConfigured && !string.IsNullOrEmpty(username) && !string.IsNullOrEmpty(password))
                                         {
                                             var login = new LoginJson
@@ -1513,6 +1514,7 @@ namespace CalneFen
                                             // Only this retry callback signals completion of the
                                             // token-error path. Its result replaces the one that
                                             // failed.
+                                            retrying = true;
                                             App.WebRequests.AddToQueue<ResultJson, ResultJson>(url, body, (t3) =>
                                             {
                                                 result = t3;
@@ -1554,7 +1556,8 @@ namespace CalneFen
                             {
                                 try
                                 {
-                                    done.Set();
+                                    if (!retrying)
+                                        done.Set();
                                 }
                                 catch (Exception e)
                                 {
@@ -1618,6 +1621,7 @@ namespace CalneFen
         static async Task<ResultJsonJson> PostAsJsonJson(string url, object body)
         {
             ResultJsonJson result = null;
+            var retrying = false;
             using (var done = new ManualResetEvent(false))
             {
                 Task.Factory.StartNew(() =>
@@ -1652,6 +1656,7 @@ namespace CalneFen
                                         return null;
                                     });
 
+                                    retrying = true;
                                     App.WebRequests.AddToQueue<ResultJsonJson, ResultJsonJson>(url, body, (t3) =>
                                     {
                                         result = t3;
@@ -1686,7 +1691,8 @@ namespace CalneFen
                         {
                             try
                             {
-                                done.Set();
+                                if (!retrying)
+                                    done.Set();
                             }
                             catch (ObjectDisposedException)
                             {
@@ -1711,6 +1717,7 @@ namespace CalneFen
         static async Task<ResultArrayJson> PostAsJsonArray(string url, object body)
         {
 			ResultArrayJson result = null;
+            var retrying = false;
             Log.Debug("PostJsonArray called!");
 
             using (var done = new ManualResetEvent(false))
@@ -1750,6 +1757,7 @@ namespace CalneFen
 
 
 
+                                    retrying = true;
                                     App.WebRequests.AddToQueue<ResultArrayJson, ResultArrayJson>(url, body, (t3) =>
                                     {
                                         result = t3;
@@ -1787,7 +1795,8 @@ namespace CalneFen
 						   
 							try 
 							{
-								done.Set();
+								if (!retrying)
+									done.Set();
 							}
                             catch (ObjectDisposedException)
 							{

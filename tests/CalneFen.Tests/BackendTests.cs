@@ -59,14 +59,9 @@ namespace CalneFen.Tests
             AppSettings.IsConfigured = true;
             AppSettings.Token = "expired";
 
-            var refused = await Web.GetAvatar(family.Parent);
-
-            Assert.Equal(Web.FAILEDTOKEN, refused.value);
-            for (var i = 0; i < 100 && AppSettings.Token == "expired"; i++)
-            {
-                await Task.Delay(100);
-            }
+            // The refused call logs in again with the stored credentials and answers with its retry's result.
             Assert.Equal(Web.OK, (await Web.PutAvatar(family.Parent, "UGFyZW50")).status);
+            Assert.NotEqual("expired", AppSettings.Token);
         });
 
         [Fact]

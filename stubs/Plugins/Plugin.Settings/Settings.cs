@@ -24,14 +24,14 @@ namespace Plugin.Settings
 
     /// <summary>
     /// The values live in settings.json in the app's folder (Environment.SpecialFolder.Personal),
-    /// looked up on every call so a changed folder is followed. A null value removes the key, as on
-    /// Android's shared preferences.
+    /// fixed when the app first reads a setting, as an app's folder is for its life. A null value
+    /// removes the key, as on Android's shared preferences.
     /// </summary>
     class FileSettings : ISettings
     {
         static readonly object Lock = new object();
 
-        static string FilePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create), "settings.json");
+        static readonly string FilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create), "settings.json");
 
         public T GetValueOrDefault<T>(string key, T defaultValue = default(T))
         {
