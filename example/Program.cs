@@ -15,9 +15,10 @@ public static class Program
             Console.Error.WriteLine("usage: dotnet run --project example -- <backend address, e.g. http://127.0.0.1:5080>");
             return;
         }
-        // The backend stand-in also answers the address search.
+        // The backend stand-in also answers the address search and lists the how-to videos.
         AppSettings.ServerHost = args[0];
         AppSettings.GeoCoderHost = args[0];
+        AppSettings.YoutubeHost = args[0];
         Launcher.PageCameToFront += (sender, page) => Console.WriteLine($"[page] {page.GetType().Name}: {page.Title}");
         UserDialogs.DialogShown += dialog => Console.WriteLine($"[{dialog.Kind}] {dialog.Title}: {dialog.Message}");
 
