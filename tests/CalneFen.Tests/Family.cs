@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Newtonsoft.Json;
@@ -22,7 +23,8 @@ namespace CalneFen.Tests
     /// the child's Registration in Db; UserName, Password in the settings). Use it inside an AppProcess body:
     /// <c>var family = Family.Start();</c> ends with the app started the example's way, signed in with the stored
     /// credentials (RootPage.OnAppearing) and the main menu with the child in front; <c>family.Stop()</c> stops the backend.
-    /// A later AppProcess.Run on the same home finds the family (and its still running backend) with <see cref="Again"/>.
+    /// A later AppProcess.Run (same home: the phone restarted; a new one: another phone) finds the family registered last
+    /// and its still running backend with <see cref="Again"/>.
     /// </summary>
     public sealed class Family
     {
@@ -31,6 +33,9 @@ namespace CalneFen.Tests
         public const string UserName = "piet";
         public const string Password = "Secret1!";
         public const string ChildName = "Kim";
+        public const string Imei2 = "356000000000002";
+        public const string Iccid2 = "8931000000000000002";
+        public const string ChildName2 = "Sem";
 
         public static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
@@ -47,6 +52,10 @@ namespace CalneFen.Tests
         public int Watch { get; private set; }
         public int Phone { get; private set; }
 
+        /// <summary>The second child's customer id and watch device id (0 unless started with a second child).</summary>
+        public int Child2 { get; private set; }
+        public int Watch2 { get; private set; }
+
         /// <summary>The app's root page (menu and detail).</summary>
         public static RootPage Root => Application.Current?.MainPage as RootPage;
 
@@ -54,16 +63,16 @@ namespace CalneFen.Tests
         public bool MainMenuInFront => Root?.Master is MainMenu menu && Launcher.PageInFront is MissionControl
             && ((SamplesViewModel)menu.BindingContext).ListItems.Any(i => i.CustomerId == Child);
 
-        /// <summary>Registers the family and starts the app signed in on the main menu.</summary>
-        public static Family Start()
+        /// <summary>Registers the family (with a second child and watch if asked) and starts the app signed in on the main menu.</summary>
+        public static Family Start(bool secondChild = false)
         {
-            var family = Register();
+            var family = Register(secondChild);
             family.StartApp();
             return family;
         }
 
-        /// <summary>Registers the family on a new backend stand-in; the app is not started yet.</summary>
-        public static Family Register()
+        /// <summary>A new backend stand-in on a free loopback port, the app's settings pointed at it; nobody registered yet.</summary>
+        public static Family NewBackend()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -73,6 +82,13 @@ namespace CalneFen.Tests
             family._backend = global::Backend.Start(family.Backend);
             AppSettings.ServerHost = family.Backend;
             AppSettings.GeoCoderHost = family.Backend;
+            return family;
+        }
+
+        /// <summary>Registers the family on a new backend stand-in; the app is not started yet.</summary>
+        public static Family Register(bool secondChild = false)
+        {
+            var family = NewBackend();
 
             // Db needs the app's dependencies registered (the app's assembly loaded, Forms initialised on this thread,
             // which the start then makes the main thread).
@@ -108,25 +124,45 @@ namespace CalneFen.Tests
             }).GetAwaiter().GetResult();
             Assert.True(alert == null, alert?.Message);
             Assert.True(AppSettings.IsConfigured);
+            if (secondChild)
+            {
+                // The wizard again for another watch: Web.Register registers the last child.
+                Db.Instance.SaveRegistration(new Registration
+                {
+                    Imei = Imei2, Iccid = Iccid2, FirstName = ChildName2, LastName = "Jansen", Gender = (int)EnumGenders.Male,
+                    Birthday = new DateTime(2013, 9, 1), Avatar = Constants.Image.PlaceHolderAvatar
+                });
+                alert = Task.Run(async () =>
+                {
+                    var group = await Web.GetOrCreateGroup(Imei2);
+                    Assert.Equal(Web.OK, group.status);
+                    return await Web.Register(group.value.group, group.value.exist);
+                }).GetAwaiter().GetResult();
+                Assert.True(alert == null, alert?.Message);
+            }
 
             family.Read();
-            AppContext.SetData(Key, new object[] { family.Backend, family._backend });
             return family;
         }
 
-        /// <summary>In a later AppProcess.Run on the same home: the family registered there, with its backend still running.</summary>
+        /// <summary>
+        /// In a later AppProcess.Run (on the same home: the phone restarted; on another: a second phone): the family
+        /// registered last, with its backend still running. The app is not started yet.
+        /// </summary>
         public static Family Again()
         {
             // Kept process-wide, as the earlier process's Family is another load of this class.
             var earlier = (object[])AppContext.GetData(Key);
-            var family = new Family { Backend = (string)earlier[0], _backend = (WebApplication)earlier[1] };
             typeof(MainApplication).Assembly.GetTypes();
             Forms.Init(null, null);
-            family.Read();
-            return family;
+            return new Family
+            {
+                Backend = (string)earlier[0], _backend = (WebApplication)earlier[1],
+                Parent = (int)earlier[2], Child = (int)earlier[3], Watch = (int)earlier[4], Phone = (int)earlier[5]
+            };
         }
 
-        static string Key => "CalneFen.Tests.Family:" + Environment.GetEnvironmentVariable("HOME");
+        const string Key = "CalneFen.Tests.Family";
 
         void Read()
         {
@@ -135,6 +171,10 @@ namespace CalneFen.Tests
             Phone = AppSettings.DeviceId;
             Child = child.ChildId;
             Watch = child.BelnotiaId;
+            var child2 = Db.Instance.GetRegistration(Imei2);
+            Child2 = child2?.ChildId ?? 0;
+            Watch2 = child2?.BelnotiaId ?? 0;
+            AppContext.SetData(Key, new object[] { Backend, _backend, Parent, Child, Watch, Phone });
         }
 
         /// <summary>
@@ -169,9 +209,11 @@ namespace CalneFen.Tests
             return JArray.Parse(Http.GetStringAsync(Backend + "/stub/state/" + table).GetAwaiter().GetResult());
         }
 
+        /// <summary>Stops the backend (off the app's main thread, whose loop no longer runs to finish the stop), cutting
+        /// connections the app still holds open after two seconds.</summary>
         public void Stop()
         {
-            _backend.StopAsync().Wait();
+            Task.Run(() => _backend.StopAsync(new CancellationTokenSource(TimeSpan.FromSeconds(2)).Token)).Wait();
         }
     }
 }

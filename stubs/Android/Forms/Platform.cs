@@ -15,8 +15,10 @@ namespace Xamarin.Forms.Platform.Android
     /// main page, flyout and navigation page changes. A page on screen gets Appearing, a page that leaves it Disappearing,
     /// and each element shown gets the renderer registered for its type (SetElement), laid out at the screen's size, as on the device.
     /// </summary>
-    sealed class Platform : INavigation
+    public sealed class Platform : INavigation
     {
+        static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), null);
+
         readonly Context _context;
         readonly Application _application;
         readonly List<Page> _modals = new List<Page>();
@@ -124,19 +126,25 @@ namespace Xamarin.Forms.Platform.Android
                     case NavigationPage navigation: Follow(navigation); break;
                     case FlyoutPage flyout: Follow(flyout); break;
                     case ListView list: Follow(list); break;
+                    case CarouselPage carousel: Follow(carousel); break;
                 }
             }
         }
+
+        /// <summary>The renderer made for the element when it was shown, or null.</summary>
+        public static IVisualElementRenderer GetRenderer(VisualElement element) => (IVisualElementRenderer)element.GetValue(RendererProperty);
 
         object CreateRenderer(Element element)
         {
             if (!(element is VisualElement visual))
                 return element;
+            visual.IsPlatformEnabled = true;
             var type = Internals.Registrar.Registered.GetHandlerTypeForObject(visual);
             if (type == null || !typeof(IVisualElementRenderer).IsAssignableFrom(type))
                 return element;
             var renderer = Internals.Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(visual, _context);
             renderer.SetElement(visual);
+            visual.SetValue(RendererProperty, renderer);
             // The native view is laid out on a later pass of the main loop (after the page appeared), at the screen's size.
             var screen = global::Android.Content.Res.Resources.System.DisplayMetrics;
             if (renderer is global::Android.Views.View view)
@@ -193,6 +201,20 @@ namespace Xamarin.Forms.Platform.Android
                 old?.SendDisappearing();
                 Launcher.OnFrontChanged(this);
                 Appear(page);
+            };
+        }
+
+        /// <summary>A carousel's child that slides into view appears and the one that slides out disappears (the view pager attaches and detaches their views).</summary>
+        void Follow(CarouselPage carousel)
+        {
+            ContentPage old = null;
+            carousel.PropertyChanging += (s, e) => old = e.PropertyName == nameof(CarouselPage.CurrentPage) ? carousel.CurrentPage : old;
+            carousel.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName != nameof(CarouselPage.CurrentPage) || carousel.CurrentPage == old || !IsOnScreen(carousel))
+                    return;
+                old?.SendDisappearing();
+                carousel.CurrentPage?.SendAppearing();
             };
         }
 
