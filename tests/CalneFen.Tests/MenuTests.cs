@@ -34,12 +34,15 @@ namespace CalneFen.Tests
 
         static void RowsAndEntries()
         {
-            var family = Family.Start();
+            var family = Family.Start(secondChild: true);
             var loop = Launcher.MainLoop;
             var menu = (MainMenu)Family.Root.Master;
-            var row = Row(menu);
+            // One row per child, mirrored: the first through the left template, the second through the right one.
+            var rows = Rows(menu);
+            Assert.Equal(new[] { (typeof(KidsLeftTemplate), Family.ChildName, family.Child), (typeof(KidsRightTemplate), Family.ChildName2, family.Child2) },
+                rows.Select(r => (r.GetType(), ((MissionControlListItem)r.BindingContext).Name, ((MissionControlListItem)r.BindingContext).CustomerId)));
+            var row = rows[0];
             var kid = (MissionControlListItem)row.BindingContext;
-            Assert.Equal(Family.ChildName, kid.Name);
             Assert.Equal(Db.Instance.GetRegistration(family.Child).Avatar, kid.Image);
             Assert.Equal("battery_unknown", BatteryIcon(row));
             // No new chats: the row's chat badge fades out.
@@ -94,8 +97,8 @@ namespace CalneFen.Tests
             Assert.Equal((home.X, home.Y), (map.Map.Viewport.Center.X, map.Map.Viewport.Center.Y));
             Assert.Empty(map.KidsWhereAbouts);
 
-            // Refresh (what the button's renderer does on a tap): the watch is asked for positions (level 5).
-            refresh.FireClick();
+            // Refresh: the watch is asked for positions (level 5).
+            Click(refresh);
             Assert.True(loop.RunUntil(() => Sent(family, "positionupdates").Count == 1, Family.Wait));
             var asked = Sent(family, "positionupdates").Single();
             Assert.Equal((family.Child, family.Parent, 5), ((int)asked["to"], (int)asked["from"], (int)asked["level"]));
@@ -112,7 +115,7 @@ namespace CalneFen.Tests
             Assert.Single(Sent(family, "positionupdates"));
 
             // Again, and now the watch sends its position.
-            refresh.FireClick();
+            Click(refresh);
             Assert.True(loop.RunUntil(() => Sent(family, "positionupdates").Count == 2, Family.Wait));
             var now = AndroidTime.To(DateTime.UtcNow);
             FromWatch(family, new { @event = "positionupdate", from = family.Child, latitude = 52.1, longitude = 5.13, accuracy = 25.0, timeutc = now });
@@ -152,7 +155,7 @@ namespace CalneFen.Tests
         {
             var family = Family.Start();
             var loop = Launcher.MainLoop;
-            var row = Row((MainMenu)Family.Root.Master);
+            var row = Rows((MainMenu)Family.Root.Master).Single();
             // The menu asked for the levels when it appeared.
             Assert.True(loop.RunUntil(() => Sent(family, "batterymonitoring").Count == 1, Family.Wait));
 
@@ -171,10 +174,16 @@ namespace CalneFen.Tests
             Assert.True(loop.RunUntil(() => BatteryIcon(row) == "battery_charging", Family.Wait), BatteryIcon(row));
         }
 
-        /// <summary>The child's row in the menu.</summary>
-        static ViewCell Row(MainMenu menu)
+        /// <summary>The children's rows in the menu.</summary>
+        static List<ViewCell> Rows(MainMenu menu)
         {
-            return ((ITemplatedItemsView<Cell>)menu.FindByName<ListView>("list")).TemplatedItems.OfType<ViewCell>().Single();
+            return ((ITemplatedItemsView<Cell>)menu.FindByName<ListView>("list")).TemplatedItems.OfType<ViewCell>().ToList();
+        }
+
+        /// <summary>A tap on the round button: its renderer's native button is clicked.</summary>
+        static void Click(RoundButton button)
+        {
+            Assert.True(((ViewRenderer)Platform.GetRenderer(button)).Control.PerformClick());
         }
 
         static string BatteryIcon(ViewCell row)
