@@ -45,7 +45,7 @@ namespace CalneFen.Tests
             var chat = OpenChat(family);
             Toolbar(chat, AppResources.NewDoodle);
             var text = (ChatNewTextMessageItemTemplate)Toolbar(chat, AppResources.NewText);
-            Assert.Contains(Shown(), d => d.Message == AppResources.DiscardCurrent);
+            Assert.Contains(Family.Dialogs(), d => d.Message == AppResources.DiscardCurrent);
 
             text.FindByName<Editor>("text").Text = "Dinner at six";
             Send(chat, text.FindByName<Button>("btnSend"));
@@ -134,7 +134,7 @@ namespace CalneFen.Tests
             CrossPushNotification.Deliver(((JObject)push["payload"]).ToObject<Dictionary<string, object>>());
 
             Assert.True(Launcher.MainLoop.RunUntil(() => Row(family).HasNewChats, Family.Wait));
-            Assert.Contains(Shown(), d => d.Message == string.Format(AppResources.NewChatdescription, Family.ChildName));
+            Assert.Contains(Family.Dialogs(), d => d.Message == string.Format(AppResources.NewChatdescription, Family.ChildName));
             var saved = Db.Instance.GetChats(family.Child, 0, 10).Single();
             Assert.Equal((chatId, ChatProcessing.MessageType.VISUAL, (long)family.Child), (saved.MessageId, saved.MessageType, saved.FromCustomerId));
             Assert.True(Drawn(saved.CacheImage) > 0);
@@ -242,10 +242,5 @@ namespace CalneFen.Tests
                 return bitmap.Pixels.Count(p => p.Alpha > 0);
         }
 
-        static List<ShownDialog> Shown()
-        {
-            lock (UserDialogs.Shown)
-                return UserDialogs.Shown.ToList();
-        }
     }
 }

@@ -203,6 +203,20 @@ namespace CalneFen.Tests
             return (string)login["value"];
         }
 
+        /// <summary>The dialogs shown so far, oldest first.</summary>
+        public static Acr.UserDialogs.ShownDialog[] Dialogs()
+        {
+            lock (Acr.UserDialogs.UserDialogs.Shown)
+                return Acr.UserDialogs.UserDialogs.Shown.ToArray();
+        }
+
+        /// <summary>The addresses opened in the browser so far, oldest first.</summary>
+        public static string[] OpenedUrls()
+        {
+            lock (Plugin.Share.CrossShare.OpenedUrls)
+                return Plugin.Share.CrossShare.OpenedUrls.ToArray();
+        }
+
         /// <summary>One table of the backend's state (/stub/state/{table}).</summary>
         public JArray State(string table)
         {

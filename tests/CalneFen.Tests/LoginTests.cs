@@ -153,8 +153,7 @@ namespace CalneFen.Tests
 
         static int Shown(string message)
         {
-            lock (UserDialogs.Shown)
-                return UserDialogs.Shown.Count(d => d.Message == message);
+            return Family.Dialogs().Count(d => d.Message == message);
         }
 
         static JObject Phone(Family family) => (JObject)family.State("devices").Single(d => (int)d["id"] == family.Phone);

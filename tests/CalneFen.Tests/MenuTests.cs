@@ -50,7 +50,7 @@ namespace CalneFen.Tests
             // The watch's SIM has no credit (the backend's balance starts at 0): the out-of-credit badge and alert.
             Assert.True(loop.RunUntil(() => kid.IsOutOfCredits, Family.Wait));
             Assert.True(row.FindByName<Badge>("outOfCreditsNotification").IsVisible);
-            Assert.Contains(Shown(), d => d.Message == string.Format(AppResources.Recharge, Family.ChildName));
+            Assert.Contains(Family.Dialogs(), d => d.Message == string.Format(AppResources.Recharge, Family.ChildName));
 
             Tap(row, "sendchat");
             Assert.True(loop.RunUntil(() => (Launcher.PageInFront as ChatMessagesList)?.CustomerId == family.Child, Family.Wait), "front: " + Launcher.PageInFront);
@@ -109,7 +109,7 @@ namespace CalneFen.Tests
             // The watch does not answer. The progress's one-second ticks run on; instead of waiting out its 60 s,
             // its start is set a minute back: the next tick ends it with the "not online" alert.
             typeof(MissionControl).GetField("_startTimeUpdate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, DateTime.Now.AddSeconds(-61));
-            Assert.True(loop.RunUntil(() => Shown().Any(d => d.Message == AppResources.notonline), Family.Wait));
+            Assert.True(loop.RunUntil(() => Family.Dialogs().Any(d => d.Message == AppResources.notonline), Family.Wait));
             Assert.False(progress.IsVisible);
             Assert.True(refresh.IsEnabled);
             Assert.Single(Sent(family, "positionupdates"));
@@ -148,7 +148,7 @@ namespace CalneFen.Tests
                 && page.FindByName<CustomMap>("map").KidsWhereAbouts.Any(k => k.CustomerId == family.Child && k.Location.Latitude == 52.08f && k.Location.Longitude == 5.11f), Family.Wait),
                 "front: " + Launcher.PageInFront);
             Assert.Contains(MediaPlayer.Played, p => System.IO.Path.GetFileName(p).StartsWith("siren.mp3@"));
-            Assert.Contains(Shown(), d => d.Title == AppResources.SOStitle && d.Message == string.Format(AppResources.SOSdescription, Family.ChildName));
+            Assert.Contains(Family.Dialogs(), d => d.Title == AppResources.SOStitle && d.Message == string.Format(AppResources.SOSdescription, Family.ChildName));
         }
 
         static void Battery()
@@ -224,10 +224,5 @@ namespace CalneFen.Tests
             CrossPushNotification.Deliver(push.ToObject<Dictionary<string, object>>());
         }
 
-        static List<Acr.UserDialogs.ShownDialog> Shown()
-        {
-            lock (Acr.UserDialogs.UserDialogs.Shown)
-                return Acr.UserDialogs.UserDialogs.Shown.ToList();
-        }
     }
 }

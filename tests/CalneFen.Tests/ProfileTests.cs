@@ -115,8 +115,7 @@ namespace CalneFen.Tests
 
         static bool Shown(string kind, string title)
         {
-            lock (UserDialogs.Shown)
-                return UserDialogs.Shown.Any(d => d.Kind == kind && (d.Title == title || d.Message == title));
+            return Family.Dialogs().Any(d => d.Kind == kind && (d.Title == title || d.Message == title));
         }
 
         /// <summary>The page's entries, top to bottom.</summary>

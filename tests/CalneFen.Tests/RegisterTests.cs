@@ -205,8 +205,7 @@ namespace CalneFen.Tests
 
         static ShownDialog Shown(string title)
         {
-            lock (UserDialogs.Shown)
-                return UserDialogs.Shown.LastOrDefault(d => d.Title == title);
+            return Family.Dialogs().LastOrDefault(d => d.Title == title);
         }
 
         /// <summary>From a fresh start through the walkthrough to Login, then its "Register".</summary>

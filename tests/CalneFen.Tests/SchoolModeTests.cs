@@ -153,8 +153,7 @@ namespace CalneFen.Tests
 
         static bool Shown(string message)
         {
-            lock (UserDialogs.Shown)
-                return UserDialogs.Shown.Any(d => d.Message == message);
+            return Family.Dialogs().Any(d => d.Message == message);
         }
     }
 }

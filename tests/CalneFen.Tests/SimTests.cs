@@ -37,13 +37,13 @@ namespace CalneFen.Tests
             var balance = simcard.FindByName<Label>("Balance");
             Assert.True(Launcher.MainLoop.RunUntil(() => balance.Text == 7500.ToString("N0"), Family.Wait), balance.Text);
             Assert.Equal(string.Format(AppResources.AmountDue, 24.20.ToString("N2"), 21.ToString("N0")), simcard.FindByName<Label>("taxes").Text);
-            Assert.DoesNotContain(Shown(), d => d.Message == string.Format(AppResources.Recharge, Family.ChildName));
+            Assert.DoesNotContain(Family.Dialogs(), d => d.Message == string.Format(AppResources.Recharge, Family.ChildName));
 
             ((IButtonController)simcard.FindByName<Button>("PrimaryActionButton")).SendClicked();
-            Assert.True(Launcher.MainLoop.RunUntil(() => Opened().Any(), Family.Wait));
-            Assert.Contains(Shown(), d => d.Message == AppResources.AcknowledgePayment);
+            Assert.True(Launcher.MainLoop.RunUntil(() => Family.OpenedUrls().Any(), Family.Wait));
+            Assert.Contains(Family.Dialogs(), d => d.Message == AppResources.AcknowledgePayment);
             var payment = (Newtonsoft.Json.Linq.JObject)family.State("payments").Single();
-            Assert.Equal(family.Backend + "/stub/pay/" + (string)payment["tranid"], Opened().Single());
+            Assert.Equal(family.Backend + "/stub/pay/" + (string)payment["tranid"], Family.OpenedUrls().Single());
             Assert.Equal(Family.Iccid, (string)payment["iccid"]);
             Assert.Equal(24.2, (double)payment["amount"]);
             Assert.Equal(string.Format(AppResources.PaymentDescription, Family.ChildName), (string)payment["description"]);
@@ -73,7 +73,7 @@ namespace CalneFen.Tests
 
             var badge = Row(family).FindByName<View>("outOfCreditsNotification");
             Assert.True(Launcher.MainLoop.RunUntil(() => badge.IsVisible, Family.Wait));
-            Assert.Contains(Shown(), d => d.Message == string.Format(AppResources.Recharge, Family.ChildName));
+            Assert.Contains(Family.Dialogs(), d => d.Message == string.Format(AppResources.Recharge, Family.ChildName));
             family.Stop();
         }
 
@@ -103,16 +103,6 @@ namespace CalneFen.Tests
             return (Simcard)Launcher.PageInFront;
         }
 
-        static ShownDialog[] Shown()
-        {
-            lock (UserDialogs.Shown)
-                return UserDialogs.Shown.ToArray();
-        }
 
-        static string[] Opened()
-        {
-            lock (CrossShare.OpenedUrls)
-                return CrossShare.OpenedUrls.ToArray();
-        }
     }
 }

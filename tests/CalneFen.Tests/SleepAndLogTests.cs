@@ -82,7 +82,7 @@ namespace CalneFen.Tests
             Assert.True(Launcher.MainLoop.RunUntil(() => Launcher.PageInFront is LogOutputView, Family.Wait), "front: " + Launcher.PageInFront);
 
             ((IButtonController)Launcher.PageInFront.FindByName<Button>("PrimaryActionButton")).SendClicked();
-            Assert.True(Launcher.MainLoop.RunUntil(() => Shown().Any(d => d.Message == AppResources.SendLogSuccess), Family.Wait));
+            Assert.True(Launcher.MainLoop.RunUntil(() => Family.Dialogs().Any(d => d.Message == AppResources.SendLogSuccess), Family.Wait));
             var sent = (JObject)family.State("logs").Single();
             Assert.Equal(("log", family.Phone), ((string)sent["category"], (int)sent["deviceid"]));
             string log;
@@ -124,10 +124,10 @@ namespace CalneFen.Tests
 
             page.FindByName<ListView>("list").NotifyRowTapped(0);
             var language = Languages.GetLanguageOrDefault(CultureInfo.CurrentUICulture.TwoLetterISOLanguageName).ToLower();
-            Assert.Equal("https://www.youtube.com/watch?v=pAir1ng&hl=" + language, Opened().Last());
+            Assert.Equal("https://www.youtube.com/watch?v=pAir1ng&hl=" + language, Family.OpenedUrls().Last());
 
             ((IButtonController)((StackLayout)page.Content).Children.OfType<Button>().Single()).SendClicked();
-            Assert.Equal("https://www.vendor.example/" + language + "_" + language.ToUpper() + "/manual?utm_campaign=App&utm_medium=InApp&utm_source=Browser&", Opened().Last());
+            Assert.Equal("https://www.vendor.example/" + language + "_" + language.ToUpper() + "/manual?utm_campaign=App&utm_medium=InApp&utm_source=Browser&", Family.OpenedUrls().Last());
             family.Stop();
         }
 
@@ -143,16 +143,6 @@ namespace CalneFen.Tests
             return JArray.Parse((string)put["value"])[0].Value<int>("chatid");
         }
 
-        static ShownDialog[] Shown()
-        {
-            lock (UserDialogs.Shown)
-                return UserDialogs.Shown.ToArray();
-        }
 
-        static string[] Opened()
-        {
-            lock (CrossShare.OpenedUrls)
-                return CrossShare.OpenedUrls.ToArray();
-        }
     }
 }
