@@ -46,6 +46,8 @@ namespace PridaRen
 
             PushNotificationManager.Initialize(this, false, true, true);
             CrossPushNotification.Current.NotificationHandler = PushNotificationsListener.Instance;
+            // The token the push service knows this install by, which sign-in registers at the backend.
+            AppSettings.PushToken = CrossPushNotification.Current.Token;
 
             CrossPushNotification.Current.OnNotificationReceived += (s, p) =>
             {

@@ -123,6 +123,7 @@ namespace CalneFen.Tests
                 var token = AppSettings.Token;
                 Assert.Equal(Web.OK, (string)family.Post("/DEV/index.php/parent/avatar/get", new { customerid = family.Parent, sestoken = token })["status"]);
                 Assert.True(Phone(family).ContainsKey("pushtoken"));
+                Assert.False(string.IsNullOrEmpty(AppSettings.PushToken));
                 Assert.Equal(AppSettings.PushToken, (string)Phone(family)["pushtoken"]);
                 Assert.Equal(1, Shown(AppResources.EmptyUsernameOrPassword));
                 Assert.Equal(2, Shown(AppResources.InvalidUsernameOrPassword));
