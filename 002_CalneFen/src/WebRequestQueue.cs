@@ -113,7 +113,7 @@ namespace CalneFen
         /// </summary>
         public async void AddToQueue<T, TResult>(string url, object json, Func<T, TResult> callback)
         {
-            requests.Add(new QueueRequest<T, TResult>(url, json, callback));
+            lock (requests) requests.Add(new QueueRequest<T, TResult>(url, json, callback));
 
             MakeNextRequest();
         }
@@ -127,7 +127,7 @@ namespace CalneFen
 
             var jsonInput = queueRequest.Json;
 
-            requests.Add(queueRequest);
+            lock (requests) requests.Add(queueRequest);
 
             if (callnextrequest)
                 MakeNextRequest();
@@ -141,11 +141,11 @@ namespace CalneFen
         {
             if (currentStatus == QueueStatus.Busy)
             {
-                requests.Insert(1, new QueueRequest<T, TResult>(url, json, callback));
+                lock (requests) requests.Insert(1, new QueueRequest<T, TResult>(url, json, callback));
             }
             else
             {
-                requests.Insert(0, new QueueRequest<T, TResult>(url, json, callback));
+                lock (requests) requests.Insert(0, new QueueRequest<T, TResult>(url, json, callback));
             }
 
             MakeNextRequest();
@@ -155,11 +155,11 @@ namespace CalneFen
         {
             if (currentStatus == QueueStatus.Busy)
             {
-                requests.Insert(1, queueRequest);
+                lock (requests) requests.Insert(1, queueRequest);
             }
             else
             {
-                requests.Insert(0, queueRequest);
+                lock (requests) requests.Insert(0, queueRequest);
             }
 
             MakeNextRequest();
@@ -193,7 +193,7 @@ namespace CalneFen
                 // remove positions 2, then 5-1=4.
                 foreach (var index in indexesToRemove)
                 {
-                    requests.RemoveAt(index - tempIndex);
+                    lock (requests) requests.RemoveAt(index - tempIndex);
 
                     tempIndex++;
                 }
@@ -221,7 +221,7 @@ namespace CalneFen
                     webRequest = null;
                 }
 
-                requests.Insert(0, currentRequest);
+                lock (requests) requests.Insert(0, currentRequest);
             }
         }
 
@@ -304,7 +304,7 @@ namespace CalneFen
             // start a second send.
             currentStatus = QueueStatus.Busy;
 
-            currentRequest = requests.FirstOrDefault();
+            lock (requests) currentRequest = requests.FirstOrDefault();
 
             if (currentRequest != null)
             {
@@ -471,7 +471,7 @@ namespace CalneFen
                     {
                         if (requests.Count > 0)
                         {
-                            requests.Remove(currentRequest);
+                            lock (requests) requests.Remove(currentRequest);
 
                             Log.Debug("== Requests waiting: " + requests.Count() + " " + process.ToString());
                         }
@@ -495,7 +495,7 @@ namespace CalneFen
                     }
                     else
                     {
-                        Log.Debug("== Starting next request " + requests.First().Url + " " + process.ToString());
+                        lock (requests) Log.Debug("== Starting next request " + requests.First().Url + " " + process.ToString());
 
                         currentStatus = QueueStatus.Idle;
                     }
