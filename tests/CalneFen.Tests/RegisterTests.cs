@@ -58,13 +58,7 @@ namespace CalneFen.Tests
                 Next(child);
 
                 var parent = Step<PhotoParent>();
-                Photo(parent, "avatarparent", AppResources.FromdGallery);
-                parent.FindByName<Entry>("nickname").Text = "Mam";
-                parent.FindByName<Entry>("firstname").Text = "Els";
-                parent.FindByName<Entry>("lastname").Text = "Jansen";
-                parent.FindByName<Picker>("genderPicker").SelectedIndex = 1;
-                parent.FindByName<Entry>("email").Text = "els@example.org";
-                parent.FindByName<Entry>("username").Text = "els";
+                FillParent(parent, AppResources.FromdGallery);
                 var password = parent.FindByName<Entry>("password");
                 var hint = parent.FindByName<Label>("passwordHint");
                 password.Text = "secret";
@@ -178,13 +172,7 @@ namespace CalneFen.Tests
 
                 // Passwords that differ.
                 var parent = Step<PhotoParent>();
-                Photo(parent, "avatarparent", AppResources.FromCamera);
-                parent.FindByName<Entry>("nickname").Text = "Mam";
-                parent.FindByName<Entry>("firstname").Text = "Els";
-                parent.FindByName<Entry>("lastname").Text = "Jansen";
-                parent.FindByName<Picker>("genderPicker").SelectedIndex = 1;
-                parent.FindByName<Entry>("email").Text = "els@example.org";
-                parent.FindByName<Entry>("username").Text = "els";
+                FillParent(parent, AppResources.FromCamera);
                 parent.FindByName<Entry>("password").Text = "Secret12!";
                 parent.FindByName<Entry>("repeatpassword").Text = "Secret21!";
                 parent.FindByName<Switch>("acceptTerms").IsToggled = true;
@@ -223,6 +211,18 @@ namespace CalneFen.Tests
             Click(Launcher.PageInFront.FindByName<Button>("signupButton"));
             Assert.True(Loop.RunUntil(() => Launcher.PageInFront is Register r && r.Children.Count > 1, Wait), "front: " + Launcher.PageInFront);
             _register = (Register)Launcher.PageInFront;
+        }
+
+        /// <summary>The parent's photo (from camera or gallery), names, e-mail and user name.</summary>
+        static void FillParent(PhotoParent parent, string from)
+        {
+            Photo(parent, "avatarparent", from);
+            parent.FindByName<Entry>("nickname").Text = "Mam";
+            parent.FindByName<Entry>("firstname").Text = "Els";
+            parent.FindByName<Entry>("lastname").Text = "Jansen";
+            parent.FindByName<Picker>("genderPicker").SelectedIndex = 1;
+            parent.FindByName<Entry>("email").Text = "els@example.org";
+            parent.FindByName<Entry>("username").Text = "els";
         }
 
         /// <summary>Taps the step's avatar, takes the photo "from camera" or "from gallery" and uses the cropped circle.</summary>
