@@ -117,8 +117,8 @@ namespace CalneFen
                             Address _address = new Address();
                             _address.AddressLine = response.Display_name;
                             _address.Country = response.Address.Country;
-                            // Throws when the reply has no country code; the catch below then only
-                            // logs it and no event is raised.
+                            // Throws when the reply has no country code; the catch below then
+                            // reports no address.
                             _address.IsoCode = response.Address.Country_code.ToUpper();
                             // Suburb is preferred over city when both exist.
                             _address.Locality = response.Address.Suburb ?? response.Address.City;
@@ -127,11 +127,8 @@ namespace CalneFen
                             _address.AdministrativeArea = response.Address.State;
                             _address.SubAdministrativeArea = response.Address.Neighbourhood ?? response.Address.Suburb;
                             _address.PostalCode = response.Address.Postcode;
-                            // Latitude and longitude come from the bounding box, elements 0 and 2,
-                            // not from Lat and Lon, so the pin sits at a box corner, not the
-                            // centre.
-                            _address.Latitude = response.Boundingbox[0];
-                            _address.Longitude = response.Boundingbox[2];
+                            _address.Latitude = (decimal)response.Lat;
+                            _address.Longitude = (decimal)response.Lon;
 
                             if (OnAddressFound != null)
                             {
@@ -157,7 +154,7 @@ namespace CalneFen
             catch (Exception e)
             {
                 // A reply whose error message contains "(429)" (HTTP Too Many Requests) is
-                // reported like an empty result; every other failure is only logged.
+                // reported like an empty result; every other failure is logged and reported so too.
                 if (e.Message.Contains("(429)"))
                 {
                     OnAddressFound?.Invoke(this, new AddressEventArgs { Address = null });
@@ -165,6 +162,7 @@ namespace CalneFen
                 else
                 {
                     Log.Error(e.Message);
+                    OnAddressFound?.Invoke(this, new AddressEventArgs { Address = null });
                 }
             }
         }

@@ -131,7 +131,7 @@ namespace CalneFen
         }
 
         /// <summary>
-        /// A null address means no match or a rate-limited request; Country is then set to
+        /// A null address means no match or a failed request; Country is then set to
         /// "UNKNOWN" and the user is asked before "CountryUpdated" is sent.
         /// </summary>
         public void ParseAddress(Address address)
@@ -185,7 +185,7 @@ namespace CalneFen
                                 // country text.
                                 RegisteredAddress.Country = Countries.GetDescriptionOf(address.IsoCode);
                                 // Latitude and Longitude are cast to double here, so they must be
-                                // set; the geocoder always fills them from the bounding box.
+                                // set; the geocoder always fills them from the place's position.
                                 MarkerHome = new WhereAbouts
                                 {
                                     Location = new Position(

@@ -266,9 +266,8 @@ namespace CalneFen
 				       address.SubThoroughfare,
 				       address.AddressLine,
 				       familyId);
-				// result1 is used without a null check. A timeout in PostAsJson returns null, and
-				// that would throw here.
-				if (result1.status == OK)
+				// A timeout in PostAsJson returns null; the address then stays unregistered.
+				if (result1 != null && result1.status == OK)
 				{
 					address.AddressId = Convert.ToInt32(result1.value);
 					Db.Instance.SaveAddress(address);
@@ -301,9 +300,12 @@ namespace CalneFen
 				else
 				{
 					Log.Error("Registering customer failed!");
+					msg.Message = AppResources.RegistrationFailed;
+					msg.Title = AppResources.RegistrationFailed;
+					msg.OkText = AppResources.Ok;
+					return msg;
 				}
 			}
-			// This is saved even when registration failed and CustomerId is still 0.
 			AppSettings.CustomerId = parent.CustomerId;
 
 			//*************************************************** register device
@@ -316,7 +318,7 @@ namespace CalneFen
 				       Xamarin.Forms.Device.RuntimePlatform == Xamarin.Forms.Device.Android ? 3 : 1,
 				       familyId);
 
-				if (result3.status == OK)
+				if (result3 != null && result3.status == OK)
 				{
 					AppSettings.DeviceId = Convert.ToInt32(result3.value);
 				}
@@ -358,13 +360,17 @@ namespace CalneFen
 						else
 						{
 							Log.Error("Registering child failed!");
+							msg.Message = AppResources.RegistrationFailed;
+							msg.Title = AppResources.RegistrationFailed;
+							msg.OkText = AppResources.Ok;
+							return msg;
 						}
 					}
 
 					if (reg.BelnotiaId == 0)
 					{
 						var result9 = await RegisterDevice(Convert.ToString(reg.ChildId), reg.Imei, 2, familyId, buildnumber);
-						if (result9.status == OK)
+						if (result9 != null && result9.status == OK)
 						{
 							reg.BelnotiaId = Convert.ToInt32(result9.value);
 							Db.Instance.SaveRegistration(reg);
@@ -374,7 +380,7 @@ namespace CalneFen
 					// Login must come after the registrations so the token is valid for the avatar
 					// uploads. IsConfigured is set only when this login succeeds.
 					var login = await Login(AppSettings.UserName, AppSettings.Password);
-					if (login.status == OK)
+					if (login != null && login.status == OK)
 					{
 						AppSettings.IsConfigured = true;
 						AppSettings.Token = login.value;
@@ -389,7 +395,7 @@ namespace CalneFen
 						if (reg.AvatarId == 0 && !string.IsNullOrEmpty(reg.FirstName))
 						{
 							var result14 = await PutAvatar(reg.ChildId, reg.Avatar);
-							if (result14.status == OK)
+							if (result14 != null && result14.status == OK)
 							{
 								// The new AvatarId is kept only in memory here; SaveRegistration
 								// is not called after it.
@@ -408,7 +414,7 @@ namespace CalneFen
 						if (parent.AvatarId == 0)
 						{
 							var result13 = await PutAvatar(parent.CustomerId, parent.Avatar);
-							if (result13.status != OK)
+							if (result13 == null || result13.status != OK)
 							{
 								Log.Error("Parent avatar could not be uploaded!");
 							}
@@ -1595,7 +1601,7 @@ namespace CalneFen
         public static async Task RefreshToken()
         {
 
-            var url = String.Format("{0}{1}", ParseUrl(LOGINURL), "&strategy=local");
+            var url = String.Format("{0}{1}", ParseUrl(LOGINURL), "?strategy=local");
             var body = String.Format("username={0}&password={1}", AppSettings.UserName, AppSettings.Password);
             var raw = System.Text.Encoding.UTF8.GetBytes(body);
             var httpWebRequest = (HttpWebRequest)WebRequest.Create(url);

@@ -39,8 +39,8 @@ public static class Backend
             var text = await new StreamReader(req.Body).ReadToEndAsync();
             lock (s)
             {
-                // Web.RefreshToken posts a form to ".../parent/login&strategy=local" and keeps the raw reply as its token.
-                if (path.EndsWith("&strategy=local"))
+                // Web.RefreshToken posts a form to ".../parent/login?strategy=local" and keeps the raw reply as its token.
+                if (req.Query["strategy"] == "local")
                 {
                     var form = System.Web.HttpUtility.ParseQueryString(text);
                     var login = routes["parent/login"].Handle(new JsonObject { ["username"] = form["username"], ["password"] = form["password"] }, 0);
@@ -434,7 +434,7 @@ public static class Backend
         return new JsonArray(new JsonObject
         {
             ["place_id"] = BitConverter.ToUInt32(hash, 8).ToString(),
-            ["boundingbox"] = new JsonArray(lat, Math.Round(lat + 0.001, 6), lon, Math.Round(lon + 0.001, 6)),
+            ["boundingbox"] = new JsonArray(Math.Round(lat - 0.0005, 6), Math.Round(lat + 0.0005, 6), Math.Round(lon - 0.0005, 6), Math.Round(lon + 0.0005, 6)),
             ["lat"] = lat, ["lon"] = lon, ["display_name"] = name,
             ["address"] = new JsonObject
             {

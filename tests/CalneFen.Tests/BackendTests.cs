@@ -62,6 +62,11 @@ namespace CalneFen.Tests
             // The refused call logs in again with the stored credentials and answers with its retry's result.
             Assert.Equal(Web.OK, (await Web.PutAvatar(family.Parent, "UGFyZW50")).status);
             Assert.NotEqual("expired", AppSettings.Token);
+
+            // RefreshToken logs in with the form and keeps the new session.
+            AppSettings.Token = "expired";
+            await Web.RefreshToken();
+            Assert.Equal(Web.OK, (string)family.Post("/DEV/index.php/parent/avatar/get", new { customerid = family.Parent, sestoken = AppSettings.Token })["status"]);
         });
 
         [Fact]
@@ -134,6 +139,46 @@ namespace CalneFen.Tests
             Assert.Equal("Oudegracht", address.Thoroughfare);
             Assert.Equal("Utrecht", address.Locality);
             Assert.Equal("NL", address.IsoCode);
+            // The place's own position, not a corner of its bounding box.
+            var place = JArray.Parse(await _http.GetStringAsync(family.Backend + "/search/?street=Oudegracht&city=Utrecht"))[0];
+            Assert.Equal((place.Value<decimal>("lat"), place.Value<decimal>("lon")), (address.Latitude, address.Longitude));
         });
+
+        /// <summary>
+        /// Another phone registers a family with a user name the backend already has: the registration fails with an alert
+        /// and registers nothing more (the family's watch keeps its owner).
+        /// </summary>
+        [Fact]
+        public void ATakenUserNameFailsTheRegistration()
+        {
+            AppProcess.Run(Registered);
+            AppProcess.Run(AnotherPhoneWithTheSameUserName);
+        }
+
+        static void Registered() => Family.Register();
+
+        static void AnotherPhoneWithTheSameUserName()
+        {
+            var family = Family.Again();
+            try
+            {
+                AppSettings.ServerHost = family.Backend;
+                Family.SaveWizardState(Family.Imei2, Family.Iccid2, Family.ChildName2);
+
+                var alert = Task.Run(async () =>
+                {
+                    var group = await Web.GetOrCreateGroup(Family.Imei2);
+                    return await Web.Register(group.value.group, group.value.exist);
+                }).GetAwaiter().GetResult();
+
+                Assert.Equal(AppResources.RegistrationFailed, alert?.Message);
+                Assert.False(AppSettings.IsConfigured);
+                Assert.DoesNotContain(family.State("devices"), d => (string)d["uid"] == Family.Imei2);
+            }
+            finally
+            {
+                family.Stop();
+            }
+        }
     }
 }

@@ -93,27 +93,7 @@ namespace CalneFen.Tests
             // Db needs the app's dependencies registered (the app's assembly loaded, Forms initialised on this thread,
             // which the start then makes the main thread).
             Forms.Init(null, null);
-            // What the walkthrough, PhotoChild, PhotoParent and RegisterAddress leave.
-            AppSettings.ShowWalkhrough = false;
-            AppSettings.UserName = UserName;
-            AppSettings.Password = Password;
-            Db.Instance.SaveRegistration(new Registration
-            {
-                Imei = Imei, Iccid = Iccid, FirstName = ChildName, LastName = "Jansen", Gender = (int)EnumGenders.Female,
-                Birthday = new DateTime(2015, 4, 1), Avatar = Constants.Image.PlaceHolderAvatar
-            });
-            Db.Instance.SaveCustomer(new Customer
-            {
-                Role = Roles.All.IndexOf(Roles.All.Single(y => y.Description == AppResources.RoleParent)),
-                NickName = "Pa", FirstName = "Piet", LastName = "Jansen", Email = "piet@example.test",
-                Gender = 0, Language = 0, Avatar = Constants.Image.PlaceHolderAvatar
-            });
-            Db.Instance.SaveAddress(new Address
-            {
-                Latitude = 52.09m, Longitude = 5.12m, IsoCode = "NL", Country = "Netherlands", AdministrativeArea = "Utrecht",
-                Locality = "Utrecht", PostalCode = "3511 AB", Thoroughfare = "Oudegracht", SubThoroughfare = "5",
-                AddressLine = "Oudegracht 5, 3511 AB Utrecht"
-            });
+            SaveWizardState(Imei, Iccid, ChildName);
 
             // SubmitRegistration's server step.
             var alert = Task.Run(async () =>
@@ -143,6 +123,31 @@ namespace CalneFen.Tests
 
             family.Read();
             return family;
+        }
+
+        /// <summary>What the walkthrough, PhotoChild, PhotoParent and RegisterAddress leave for the parent and that child.</summary>
+        public static void SaveWizardState(string imei, string iccid, string childName)
+        {
+            AppSettings.ShowWalkhrough = false;
+            AppSettings.UserName = UserName;
+            AppSettings.Password = Password;
+            Db.Instance.SaveRegistration(new Registration
+            {
+                Imei = imei, Iccid = iccid, FirstName = childName, LastName = "Jansen", Gender = (int)EnumGenders.Female,
+                Birthday = new DateTime(2015, 4, 1), Avatar = Constants.Image.PlaceHolderAvatar
+            });
+            Db.Instance.SaveCustomer(new Customer
+            {
+                Role = Roles.All.IndexOf(Roles.All.Single(y => y.Description == AppResources.RoleParent)),
+                NickName = "Pa", FirstName = "Piet", LastName = "Jansen", Email = "piet@example.test",
+                Gender = 0, Language = 0, Avatar = Constants.Image.PlaceHolderAvatar
+            });
+            Db.Instance.SaveAddress(new Address
+            {
+                Latitude = 52.09m, Longitude = 5.12m, IsoCode = "NL", Country = "Netherlands", AdministrativeArea = "Utrecht",
+                Locality = "Utrecht", PostalCode = "3511 AB", Thoroughfare = "Oudegracht", SubThoroughfare = "5",
+                AddressLine = "Oudegracht 5, 3511 AB Utrecht"
+            });
         }
 
         /// <summary>
