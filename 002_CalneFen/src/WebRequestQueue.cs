@@ -206,8 +206,9 @@ namespace CalneFen
         }
 
         /// <summary>
-        /// Puts the current request back at the front so it is sent again on restart. This only
-        /// happens from Idle or Busy, and that request's finally block still runs afterwards.
+        /// Puts the current request back at the front so it is sent again on restart, unless it is
+        /// still there (while Busy it stays at index 0 until its finally block removes it). This
+        /// only happens from Idle or Busy.
         /// </summary>
         public void StopQueue()
         {
@@ -221,7 +222,9 @@ namespace CalneFen
                     webRequest = null;
                 }
 
-                lock (requests) requests.Insert(0, currentRequest);
+                lock (requests)
+                    if (!requests.Contains(currentRequest))
+                        requests.Insert(0, currentRequest);
             }
         }
 
@@ -309,6 +312,8 @@ namespace CalneFen
             if (currentRequest != null)
             {
                 StringContent content = null;
+                // Set once the reply is handed to the callback; a throw after that is not answered again.
+                var replied = false;
 
                 try
                 {
@@ -350,9 +355,7 @@ namespace CalneFen
                                 }
                                 else if (result != null && result.status == "OK")
                                 {
-                                    // ToLower throws when value is null. The surrounding catch
-                                    // only logs, and the callback still runs.
-                                    if (result.value.ToLower() != "failed token" && result.value != "error211")
+                                    if (result.value?.ToLower() != "failed token" && result.value != "error211")
                                         AppSettings.Token = result.token;
                                 }
                             } catch(Exception ex)
@@ -360,6 +363,7 @@ namespace CalneFen
                                 Log.Error("Could not save token...");
                             }
 
+                            replied = true;
                             ((QueueRequest<Web.ResultJson, Web.ResultJson>)currentRequest).Callback?.Invoke(result);
                         }
                         else if (type == typeof(QueueRequest<Web.ResultJsonJson, Web.ResultJsonJson>))
@@ -378,6 +382,7 @@ namespace CalneFen
                                 Log.Error("Could not save token...");
                             }
 
+                            replied = true;
                             ((QueueRequest<Web.ResultJsonJson, Web.ResultJsonJson>)currentRequest).Callback?.Invoke(result);
                         }
                         else
@@ -394,6 +399,7 @@ namespace CalneFen
                                 Log.Error("Could not save token...");
                             }
 
+                            replied = true;
                             ((QueueRequest<Web.ResultArrayJson, Web.ResultArrayJson>)currentRequest).Callback?.Invoke(result);
                         }
                     }
@@ -434,6 +440,8 @@ namespace CalneFen
                 catch (Exception ex)
                 {
                     Log.Error("== Error: " + ex.Message + " " + process.ToString());
+                    if (replied)
+                        return;
 
                     var type = currentRequest.GetType();
 
@@ -465,6 +473,9 @@ namespace CalneFen
                 }
                 finally
                 {
+                    // StopQueue during the send leaves the queue stopped until it is started again.
+                    var stopped = currentStatus == QueueStatus.Stopped;
+
                     // Remove by reference, not RemoveAt(0): a request inserted at the head during
                     // the send would otherwise be dropped in its place.
                     if (requests != null)
@@ -493,7 +504,7 @@ namespace CalneFen
 
                         Log.Debug("== Queue stopped. No more requests " + process.ToString());
                     }
-                    else
+                    else if (!stopped)
                     {
                         lock (requests) Log.Debug("== Starting next request " + requests.First().Url + " " + process.ToString());
 
@@ -509,8 +520,9 @@ namespace CalneFen
                     Log.Debug("=========================================> REACHED FINAL " + process.ToString());
 
                     // Runs after every attempt, success or failure, so the queue drains without
-                    // outside calls.
-                    MakeNextRequest();
+                    // outside calls, unless it was stopped.
+                    if (!stopped)
+                        MakeNextRequest();
                 }
             }
             else
