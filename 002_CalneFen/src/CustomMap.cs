@@ -52,9 +52,9 @@ namespace CalneFen
             osm.Enabled= true;
             osm.Name = "OSM";
             Map.Layers.Add(osm);
-            // A stored home counts only when both latitude and longitude are strictly positive;
-            // anything else centres on the fixed fallback point below.
-            if (Db.Instance.GetAddress() != null && Db.Instance.GetAddress().Latitude > 0 && Db.Instance.GetAddress().Longitude > 0)
+            // A stored home counts unless it is exactly (0, 0), as in CenterAtHome; otherwise the map
+            // centres on the fixed fallback point below.
+            if (Db.Instance.GetAddress() != null && (Db.Instance.GetAddress().Latitude != 0 || Db.Instance.GetAddress().Longitude != 0))
             {
                 // Mapsui points are (X = longitude, Y = latitude), so the order is reversed from
                 // the stored address.
@@ -83,8 +83,8 @@ namespace CalneFen
         {
 
             
-            // Unlike the constructor, this path treats only an exact (0, 0) address as unset;
-            // negative coordinates are used as they are.
+            // As in the constructor, only an exact (0, 0) address counts as unset; negative
+            // coordinates are used as they are.
             if (Db.Instance.GetAddress() != null)
             {
                

@@ -60,9 +60,9 @@ namespace CalneFen
 			mMap.OnMapInitialized += MMap_OnMapInitialized;
 
 			// Heartbeat subscription that publishes "updateLastUpdated" once a second for the
-			// title refresh.
+			// title refresh, while the page is shown (added in OnAppearing, removed in
+			// OnDisappearing).
 			_lastUpdated = new TimerSubscription("updateLastUpdated", 1, true, true);
-			HeartBeat.AddTimerSubscription(_lastUpdated);
 
 			MessagingCenter.Subscribe<object>(this, "updateLastUpdated", (obj) =>
 			{
@@ -98,7 +98,7 @@ namespace CalneFen
 			{
 				AppSettings.SOSDetails = null;
 			}
-			else if (_latitude > 0 && _longitude > 0 && _accuracy > 0)
+			else if (_accuracy > 0)
 			{
 				await UpdatePosition(AppSettings.ActiveChild, _accuracy, _latitude, _longitude, _timestamp);
 			}
@@ -125,6 +125,7 @@ namespace CalneFen
         {
             base.OnAppearing();
 
+            HeartBeat.AddTimerSubscription(_lastUpdated);
             ResetLocationTracking();
             // Clear old markers before the last stored position is drawn again on each appearance.
             if (mMap.KidsWhereAbouts != null)
@@ -226,7 +227,9 @@ namespace CalneFen
             // parent is no longer watching (level 0).
             _running = false;
 			HeartBeat.RemoveTimerSubscription(_positionUpdate);
+			HeartBeat.RemoveTimerSubscription(_lastUpdated);
 			MessagingCenter.Unsubscribe<object>(this, "positionupdate");
+			MessagingCenter.Unsubscribe<object, int>(this, "resetmap");
 			await SendParentWatching(0);
 
             if (Device.RuntimePlatform == "Android")
@@ -237,9 +240,10 @@ namespace CalneFen
 
 			mMap.OnMapInitialized -= MMap_OnMapInitialized;
 
-			// The map is disposed here, so this page instance is not meant to appear again after
-			// it disappears.
-			mMap.Dispose();
+			// The map is disposed only once the page has left its navigation stack; a page
+			// pushed over this one leaves it to appear again.
+			if (!Navigation.NavigationStack.Contains(this))
+				mMap.Dispose();
         }
 
 		async Task SendParentWatching(int level)

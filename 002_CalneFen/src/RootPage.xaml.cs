@@ -83,12 +83,12 @@ namespace CalneFen {
                     // The rest waits until the walkthrough closes and this page appears again.
                     return;
                 }
-                // _init becomes true only at the end of InitializeMasterDetail, so until then each
-                // appearance subscribes to SOS and schedules initialization after 500 ms on the
-                // main thread.
+                // Each appearance subscribes to SOS again (OnDisappearing unsubscribes). _init
+                // becomes true only at the end of InitializeMasterDetail, so until then each
+                // appearance schedules initialization after 500 ms on the main thread.
+                App.Instance.OnSosReceived += Instance_OnSosReceived;
                 if (!_init)
                 {
-                    App.Instance.OnSosReceived += Instance_OnSosReceived;
                     //initialize master and detail
                     await Task.Delay(500).ContinueWith(t => NavigationService.BeginInvokeOnMainThreadAsync(InitializeMasterDetail));
                 }
@@ -223,9 +223,11 @@ namespace CalneFen {
                 }
                 else
                 {
-                    // -1 coordinates and a zero timestamp mean the map starts without an SOS
-                    // position.
-                    Detail = new NavigationPage(new MissionControl(AppSettings.ActiveChild, -1f, -1f, -1f, 0L));
+                    // An SOS that arrived before this opens the map on its position; otherwise -1
+                    // coordinates and a zero timestamp mean the map starts without an SOS position.
+                    Detail = new NavigationPage(_customerId > 0
+                        ? new MissionControl(_customerId, _latitude, _longitude, _accuracy, _time)
+                        : new MissionControl(AppSettings.ActiveChild, -1f, -1f, -1f, 0L));
                 }
 
                 // Set last so a later call does not rebuild the menu and detail.
@@ -271,7 +273,7 @@ namespace CalneFen {
                 else
                 {
                     // Before initialization there is no menu or detail to navigate in, so the
-                    // position is only kept in fields.
+                    // position is kept for InitializeMasterDetail to open the map on.
                     if (!_init)
                     {
                         _customerId = customerId;

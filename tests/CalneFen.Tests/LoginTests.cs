@@ -127,6 +127,10 @@ namespace CalneFen.Tests
                 Assert.Equal(AppSettings.PushToken, (string)Phone(family)["pushtoken"]);
                 Assert.Equal(1, Shown(AppResources.EmptyUsernameOrPassword));
                 Assert.Equal(2, Shown(AppResources.InvalidUsernameOrPassword));
+
+                // With Login closed, the watch's SOS still reaches the parent.
+                MenuTests.FromWatch(family, new { @event = "SOS", from = family.Child, latitude = 52.08, longitude = 5.11, accuracy = 10.0, timeutc = AndroidTime.To(DateTime.UtcNow) });
+                Assert.True(Launcher.MainLoop.RunUntil(() => Family.Dialogs().Any(d => d.Title == AppResources.SOStitle), Family.Wait));
             }
             finally
             {

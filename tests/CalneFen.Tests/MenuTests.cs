@@ -30,6 +30,9 @@ namespace CalneFen.Tests
         public void AnSosOpensTheMapOnTheChildWithAlarmAndAlert() => AppProcess.Run(Sos);
 
         [Fact]
+        public void AnSosWhileTheAppStartsOpensTheMapOnItsPosition() => AppProcess.Run(SosAtStart);
+
+        [Fact]
         public void BatteryLevelsAreAskedAndShownOnTheChildsRow() => AppProcess.Run(Battery);
 
         static void RowsAndEntries()
@@ -85,7 +88,12 @@ namespace CalneFen.Tests
 
         static void RefreshAndPosition()
         {
-            var family = Family.Start();
+            var family = Family.Register();
+            // Home lies west of Greenwich.
+            var address = Db.Instance.GetAddress();
+            (address.Latitude, address.Longitude) = (51.5m, -0.12m);
+            Db.Instance.SaveAddress(address);
+            family.StartApp();
             var loop = Launcher.MainLoop;
             var page = (MissionControl)Launcher.PageInFront;
             var model = (MissionControlViewModel)page.BindingContext;
@@ -93,7 +101,7 @@ namespace CalneFen.Tests
             var refresh = page.FindByName<RoundButton>("refreshLocation");
             var progress = page.FindByName<CircularProgressControl>("progressControl");
             // No position of the child yet: the map shows home.
-            var home = SphericalMercator.FromLonLat(5.12, 52.09);
+            var home = SphericalMercator.FromLonLat(-0.12, 51.5);
             Assert.Equal((home.X, home.Y), (map.Map.Viewport.Center.X, map.Map.Viewport.Center.Y));
             Assert.Empty(map.KidsWhereAbouts);
 
@@ -133,6 +141,8 @@ namespace CalneFen.Tests
             Choose((MainMenu)Family.Root.Master, typeof(ProfilePage));
             Assert.True(loop.RunUntil(() => Sent(family, "positionupdates").Count == 3, Family.Wait));
             Assert.Equal(0, (int)Sent(family, "positionupdates").Last()["level"]);
+            // Nor does the map's title keep ticking.
+            Assert.Null(HeartBeat.GetTimerSubscriptionByName("updateLastUpdated"));
         }
 
         static void Sos()
@@ -142,13 +152,33 @@ namespace CalneFen.Tests
             // The parent reads the manual when the watch raises an SOS.
             Choose((MainMenu)Family.Root.Master, typeof(About));
             var now = AndroidTime.To(DateTime.UtcNow);
-            FromWatch(family, new { @event = "SOS", from = family.Child, latitude = 52.08, longitude = 5.11, accuracy = 10.0, timeutc = now });
+            // West of Greenwich.
+            FromWatch(family, new { @event = "SOS", from = family.Child, latitude = 51.48, longitude = -3.18, accuracy = 10.0, timeutc = now });
 
-            Assert.True(loop.RunUntil(() => Launcher.PageInFront is MissionControl page && ((MissionControlViewModel)page.BindingContext).CustomerId == family.Child
-                && page.FindByName<CustomMap>("map").KidsWhereAbouts.Any(k => k.CustomerId == family.Child && k.Location.Latitude == 52.08f && k.Location.Longitude == 5.11f), Family.Wait),
-                "front: " + Launcher.PageInFront);
+            Assert.True(MapOn(family, 51.48f, -3.18f), "front: " + Launcher.PageInFront);
             Assert.Contains(MediaPlayer.Played, p => System.IO.Path.GetFileName(p).StartsWith("siren.mp3@"));
             Assert.Contains(Family.Dialogs(), d => d.Title == AppResources.SOStitle && d.Message == string.Format(AppResources.SOSdescription, Family.ChildName));
+        }
+
+        /// <summary>The watch's SOS reaches the phone before the menu and map are made: the map then opens on its position.</summary>
+        static void SosAtStart()
+        {
+            var family = Family.Register();
+            var sos = WatchSends(family, new { @event = "SOS", from = family.Child, latitude = 52.08, longitude = 5.11, accuracy = 10.0, timeutc = AndroidTime.To(DateTime.UtcNow) });
+            Launcher.Start(typeof(PridaRen.MainApplication).Assembly);
+            Assert.True(Launcher.MainLoop.RunUntil(() => Launcher.PageInFront is Loading, Family.Wait), "front: " + Launcher.PageInFront);
+
+            CrossPushNotification.Deliver(sos);
+
+            Assert.True(MapOn(family, 52.08f, 5.11f), "front: " + Launcher.PageInFront);
+            Assert.Contains(Family.Dialogs(), d => d.Title == AppResources.SOStitle);
+        }
+
+        /// <summary>Runs until the map of the child is in front with its marker at that position.</summary>
+        static bool MapOn(Family family, float latitude, float longitude)
+        {
+            return Launcher.MainLoop.RunUntil(() => Launcher.PageInFront is MissionControl page && ((MissionControlViewModel)page.BindingContext).CustomerId == family.Child
+                && page.FindByName<CustomMap>("map").KidsWhereAbouts.Any(k => k.CustomerId == family.Child && k.Location.Latitude == latitude && k.Location.Longitude == longitude), Family.Wait);
         }
 
         static void Battery()
@@ -216,12 +246,18 @@ namespace CalneFen.Tests
         }
 
         /// <summary>The watch sends a direct message to the parent (/message/send); the backend's push reaches the phone.</summary>
-        static void FromWatch(Family family, object message)
+        internal static void FromWatch(Family family, object message)
+        {
+            CrossPushNotification.Deliver(WatchSends(family, message));
+        }
+
+        /// <summary>The watch sends a direct message to the parent (/message/send); returns the backend's push for the phone.</summary>
+        static Dictionary<string, object> WatchSends(Family family, object message)
         {
             var sent = family.Post("/DEV/index.php/watch/message/send", new { id = family.Parent, message = JsonConvert.SerializeObject(message), level = "individual", sestoken = family.WatchLogin() });
             Assert.Equal(Web.OK, (string)sent["status"]);
             var push = (JObject)family.State("outbox").Last(o => (int)o["to"] == family.Parent)["payload"];
-            CrossPushNotification.Deliver(push.ToObject<Dictionary<string, object>>());
+            return push.ToObject<Dictionary<string, object>>();
         }
 
     }
