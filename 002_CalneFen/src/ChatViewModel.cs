@@ -157,8 +157,8 @@ namespace CalneFen
 
             RaisePropertyChanged("Messages");
 
-            //scroll view
-            if (OnScrollToEnd != null)
+            //scroll view to the appended chats; older history stays where the user scrolled to
+            if (newchats && OnScrollToEnd != null)
                 OnScrollToEnd(this, new EventArgs());
         }
 

@@ -132,9 +132,8 @@ namespace CalneFen
         {
             lock (locker)
             {
-                // Throws if no Group row exists yet, because FirstOrDefault yields null before
-                // GroupId is read.
-                return database.Table<Group>().FirstOrDefault().GroupId;
+                // 0 while no Group row exists yet.
+                return database.Table<Group>().FirstOrDefault()?.GroupId ?? 0;
             }
         }
 
@@ -397,18 +396,24 @@ namespace CalneFen
 
         public void ClearCache()
         {
-            foreach (var chat in database.Table<Chat>())
+            lock (locker)
             {
-                chat.CacheImage = null;
-                database.Update(chat);
+                foreach (var chat in database.Table<Chat>())
+                {
+                    chat.CacheImage = null;
+                    database.Update(chat);
+                }
+                database.Commit();
             }
-            database.Commit();
         }
 
         public void ClearChats()
         {
-            database.Table<Chat>().Delete(x => x.ID > 0);
-            database.Commit();
+            lock (locker)
+            {
+                database.Table<Chat>().Delete(x => x.ID > 0);
+                database.Commit();
+            }
         }
 
         /// <summary>
@@ -420,17 +425,17 @@ namespace CalneFen
 
             lock (locker)
             {
+                // Create from request, we do not know parentid at that time
+                if (item.ToCustomerId == 0)
+                {
+                    item.ToCustomerId = AppSettings.CustomerId;
+                }
+
                 // A chat without a thread is attached to the thread for its sender and recipient
                 // pair, created on demand.
                 if (item.ThreadId == default(int))
                 {
                     item.ThreadId = GetOrCreateThread(item);
-                }
-
-                // Create from request, we do not know parentid at that time
-                if (item.ToCustomerId == 0)
-                {
-                    item.ToCustomerId = AppSettings.CustomerId;
                 }
 
                 // The local ID is always looked up again from MessageId, so any ID set by the
@@ -454,9 +459,12 @@ namespace CalneFen
 
         public IEnumerable<Chat> GetNewChats(int customerId, int fromMessageId)
         {
-            return database.Table<Chat>()
-                .Where(x => x.MessageId > fromMessageId && (x.ToCustomerId == customerId || x.FromCustomerId == customerId))
-                .OrderBy(x => x.MessageId);
+            lock (locker)
+            {
+                return database.Table<Chat>()
+                    .Where(x => x.MessageId > fromMessageId && (x.ToCustomerId == customerId || x.FromCustomerId == customerId))
+                    .OrderBy(x => x.MessageId).ToList();
+            }
         }
 
         /// <summary>
@@ -495,11 +503,13 @@ namespace CalneFen
                 })
                 .Where(y => y.MessageType != MessageType.TEXT && (y.FromCustomerId == customerId || y.ToCustomerId == customerId));
 
-            // Newest first by MessageId, then paged by skip and limit.
-            return textChats.Union(otherChats)
-                .OrderByDescending(y => y.MessageId)
-                .Skip(skip)
-                .Take(limit);
+            // Newest first by MessageId, then paged by skip and limit; read under the lock the
+            // writers hold.
+            lock (locker)
+                return textChats.Union(otherChats)
+                    .OrderByDescending(y => y.MessageId)
+                    .Skip(skip)
+                    .Take(limit).ToList();
         }
 
         public string GetVoice(int messageId)

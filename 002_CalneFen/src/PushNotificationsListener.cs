@@ -114,7 +114,7 @@ namespace CalneFen
                                         var notification = new Plugin.Notifications.Notification
                                         {
                                             Title = AppResources.NewChattitle,
-                                            Message = string.Format(AppResources.NewChatdescription, Db.Instance.GetRegistration(from.Value<int>()).FirstName),
+                                            Message = string.Format(AppResources.NewChatdescription, Db.Instance.GetRegistration(from.Value<int>())?.FirstName),
                                             Sound = DependencyService.Get<INotificationSoundHelper>().NewChatMessageSound,
                                             Metadata = metadata
                                         };
@@ -332,12 +332,11 @@ namespace CalneFen
                             else
                             {
                                 Log.Debug("Processing message batterylevel: " + body.SelectToken("level").Value<int>());
-                                // The listener list is iterated directly, so a listener that adds
-                                // or removes itself during its callback would throw from the
-                                // foreach.
+                                // A copy of the listener list is iterated, so a listener added or
+                                // removed meanwhile does not break the foreach.
                                 if (_batteryListener != null && _batteryListener.Count > 0)
                                 {
-                                    foreach (var item in _batteryListener)
+                                    foreach (var item in _batteryListener.ToList())
                                     {
                                         item.BatteryLevel(body.SelectToken("from").Value<int>(),
                                                             body.SelectToken("level").Value<int>(),

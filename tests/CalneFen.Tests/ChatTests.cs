@@ -57,6 +57,15 @@ namespace CalneFen.Tests
             Assert.Equal(AndroidTime.From(sent.Value<long>("timestamp")), DateTime.SpecifyKind(saved.TimeStamp, DateTimeKind.Utc));
             var shown = Rows(chat).Single();
             Assert.Equal((ChatProcessing.MessageType.TEXT, "Piet", "Dinner at six"), (shown.MessageType, shown.FromName, shown.Message));
+
+            // Pulling the list down loads older history: the list is not scrolled to the end for it.
+            var list = chat.FindByName<ListView>("chatMessagesListView");
+            Launcher.MainLoop.RunFor(TimeSpan.FromSeconds(1.5));
+            var scrolls = 0;
+            ((IListViewController)list).ScrollToRequested += (sender, e) => scrolls++;
+            list.RefreshCommand.Execute(null);
+            Launcher.MainLoop.RunFor(TimeSpan.FromSeconds(1.5));
+            Assert.Equal(0, scrolls);
         }
 
         /// <summary>Strokes drawn on the pad (after a Clear) go to the watch compressed in its 320 units; the drawing is cached.</summary>
