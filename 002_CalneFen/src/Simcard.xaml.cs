@@ -42,6 +42,10 @@ namespace CalneFen
             {
                 pickerTo.Items.Add(rbi.Name);
             }
+            // Any selection change triggers a conversion; the null arguments are unused by the
+            // handler.
+            this.pickerTo.SelectedIndexChanged += async (sender, e) =>
+                await OnConvertButtonClicked(null, null);
             // The amount in the button text is formatted with group separators in the current
             // culture.
             PrimaryActionButton.Text = string.Format(AppResources.AddBucks, 60000.ToString("N0"));
@@ -61,18 +65,14 @@ namespace CalneFen
                  // scale to large
                  uiElement.FadeTo(1, duration / 2, Easing.CubicInOut).ContinueWith(_ =>
                      // return to normal
-                     uiElement.ScaleTo(1, duration, Easing.CubicOut)
-                )
+                     uiElement.ScaleTo(1, duration, Easing.CubicOut),
+                     TaskScheduler.FromCurrentSynchronizationContext()).Unwrap()
             );
         }
 
         protected override async void OnAppearing()
         {
             base.OnAppearing();
-            // Any selection change triggers a conversion; the null arguments are unused by the
-            // handler.
-            this.pickerTo.SelectedIndexChanged += async (sender, e) =>
-                await OnConvertButtonClicked(null, null);
             await RefreshData();
         }
 
@@ -92,8 +92,8 @@ namespace CalneFen
                     // error alert.
                     if (paymentResult != null && paymentResult.status == "OK")
                     {
-                        var url = paymentResult.value.GetValue("url").Value<string>();
-                        var paymentReference = paymentResult.value.GetValue("tranid").Value<string>();
+                        var url = paymentResult.value.Value<string>("url");
+                        var paymentReference = paymentResult.value.Value<string>("tranid");
                         // An empty or missing url with status OK ends silently: no browser and no
                         // alert.
                         if (!string.IsNullOrEmpty(url))
@@ -156,8 +156,8 @@ namespace CalneFen
                             if (device.Value<int>("Id") == _childId)
                             {
                                 found = true;
-                                // The device balance is scaled by 3000 before display, and the
-                                // scaled value is also what currency conversion uses.
+                                // The device balance is scaled by 3000 before display; currency
+                                // conversion divides it back to euros.
                                 balance = device.Value<double>("ActualBalance") * 3000;
                                 Balance.Text = balance.ToString("N0", CultureInfo.CurrentUICulture);
                                 break;
@@ -232,12 +232,11 @@ namespace CalneFen
                 {Abbreviation = "EUR", Name = "Euro"};
                 var rate = await exchange.GetSingleRate("EUR", destCurrency.Abbreviation);
 
-                // The balance is multiplied by the EUR rate as it stands after the ×3000 scaling,
-                // so the first line of the alert uses the displayed credit figure as if it were
-                // euros.
-                double value = balance * rate;
+                // The displayed credit is the euro balance ×3000, so it is divided back to euros.
+                double euros = balance / 3000;
+                double value = euros * rate;
                 UserDialogs.Instance.Alert(
-                    $"{balance:N2} {baseCurrency.Abbreviation} is {Math.Round(value, 2):N2} {destCurrency.Abbreviation}" +
+                    $"{euros:N2} {baseCurrency.Abbreviation} is {Math.Round(value, 2):N2} {destCurrency.Abbreviation}" +
                     $"\n{ totalAmount:N2}  { baseCurrency.Abbreviation} is {Math.Round(totalAmount*rate, 2):N2} {destCurrency.Abbreviation}");
             }
         }

@@ -39,6 +39,12 @@ namespace CalneFen.Tests
             Assert.Equal(string.Format(AppResources.AmountDue, 24.20.ToString("N2"), 21.ToString("N0")), simcard.FindByName<Label>("taxes").Text);
             Assert.DoesNotContain(Family.Dialogs(), d => d.Message == string.Format(AppResources.Recharge, Family.ChildName));
 
+            // Picking a currency converts the balance in euros (the credit shown ÷3000) and the amount due.
+            ExchangeWebService.RatesUrl = ServeRates("<Cube currency='USD' rate='1.1'/>");
+            simcard.FindByName<Picker>("pickerTo").SelectedIndex = 1 + CurrencyAbbrevations.Items.FindIndex(c => c.Abbreviation == "USD");
+            var conversion = $"{2.5:N2} EUR is {2.75:N2} USD\n{24.2:N2}  EUR is {26.62:N2} USD";
+            Assert.True(Launcher.MainLoop.RunUntil(() => Family.Dialogs().Any(d => d.Message == conversion), Family.Wait), Family.Dialogs().Last().Message);
+
             ((IButtonController)simcard.FindByName<Button>("PrimaryActionButton")).SendClicked();
             Assert.True(Launcher.MainLoop.RunUntil(() => Family.OpenedUrls().Any(), Family.Wait));
             Assert.Contains(Family.Dialogs(), d => d.Message == AppResources.AcknowledgePayment);
@@ -77,6 +83,15 @@ namespace CalneFen.Tests
             family.Stop();
         }
 
+        /// <summary>The VAT rate follows the address's ISO 3166 country code; a country outside the EU pays none.</summary>
+        [Theory]
+        [InlineData("ES", 21)]
+        [InlineData("US", 0)]
+        public void TheVatRateFollowsTheCountryCode(string iso, double percentage)
+        {
+            Assert.Equal(percentage, VatAbbreviations.FromCountryCode(iso).Percentage);
+        }
+
         static void SetBalance(Family family, string balance)
         {
             using (var http = new HttpClient())
@@ -84,6 +99,29 @@ namespace CalneFen.Tests
                 var body = Newtonsoft.Json.JsonConvert.SerializeObject(new { imeicode = Family.Imei, balance });
                 http.PostAsync(family.Backend + "/stub/balance", new StringContent(body, Encoding.UTF8, "application/json")).GetAwaiter().GetResult().EnsureSuccessStatusCode();
             }
+        }
+
+        /// <summary>Serves the exchange rates (the cubes given, in the daily XML's form) on a free loopback port; returns its address.</summary>
+        static string ServeRates(string cubes)
+        {
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            var url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            var server = new System.Net.HttpListener();
+            server.Prefixes.Add(url);
+            server.Start();
+            var xml = Encoding.UTF8.GetBytes("<Envelope><Cube><Cube time='2026-12-11'>" + cubes + "</Cube></Cube></Envelope>");
+            System.Threading.Tasks.Task.Run(async () =>
+            {
+                while (true)
+                {
+                    var context = await server.GetContextAsync();
+                    context.Response.OutputStream.Write(xml);
+                    context.Response.Close();
+                }
+            });
+            return url;
         }
 
         /// <summary>The child's row in the main menu's list.</summary>
