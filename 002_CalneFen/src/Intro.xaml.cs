@@ -52,7 +52,7 @@ namespace CalneFen
 			// growth: at 500 ms, fade ends at 250 and shrinking runs 250 to 750.
 			await Task.WhenAll( 
 			    uiElement.ScaleTo( 1.5, duration, Easing.CubicIn ),
-			    uiElement.FadeTo( 1, duration / 2, Easing.CubicInOut ).ContinueWith( _ => uiElement.ScaleTo( 1, duration, Easing.CubicOut ) )
+			    uiElement.FadeTo( 1, duration / 2, Easing.CubicInOut ).ContinueWith( _ => uiElement.ScaleTo( 1, duration, Easing.CubicOut ), TaskScheduler.FromCurrentSynchronizationContext() ).Unwrap()
 			);
 		}
 

@@ -23,7 +23,7 @@ namespace CalneFen
 
         public Task AnimateIn()
         {
-            return new Task(() => { });
+            return Task.CompletedTask;
         }
 
     }

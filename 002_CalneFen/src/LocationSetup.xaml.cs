@@ -49,7 +49,7 @@ namespace CalneFen
                 uiElement.FadeTo(1.0, duration / 2, Easing.CubicInOut).ContinueWith(_ =>
                 {
                     return uiElement.ScaleTo(1.0, duration, Easing.CubicOut);
-                }));
+                }, TaskScheduler.FromCurrentSynchronizationContext()).Unwrap());
 
         }
 

@@ -90,7 +90,9 @@ namespace CalneFen
 					_hint = PasswordHint.AddMixedCase;
 				else if (!ConditionNonAlpha)
 					_hint = PasswordHint.AddCharacter;
-				else if (score == 4)
+				else if (password.Length < 8)
+					_hint = PasswordHint.IncreaseLength;
+				else if (score >= 4)
 					_hint = PasswordHint.Perfect;
 				else
 					_hint = PasswordHint.None;

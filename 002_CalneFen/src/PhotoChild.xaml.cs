@@ -41,7 +41,8 @@ namespace CalneFen
 				using (var ms = new System.IO.MemoryStream())
 	            {
 	                // get the stream from the file
-					file.GetStream().CopyTo(ms);
+					using (var photo = file.GetStream())
+						photo.CopyTo(ms);
 	                // dispose
 	                file?.Dispose();
 	                // crop the image
@@ -144,7 +145,7 @@ namespace CalneFen
             await Task.WhenAll(
                 uiElement.ScaleTo(1.5, duration, Easing.CubicIn),
                 uiElement.FadeTo(1, duration / 2, Easing.CubicInOut)
-                         .ContinueWith(_ => uiElement.ScaleTo(1, duration, Easing.CubicOut))
+                         .ContinueWith(_ => uiElement.ScaleTo(1, duration, Easing.CubicOut), TaskScheduler.FromCurrentSynchronizationContext()).Unwrap()
             );
         }
 
@@ -207,6 +208,10 @@ namespace CalneFen
             {
                 val = false;
                 birthdayNotSet.IsVisible = true;
+            }
+            else
+            {
+                birthdayNotSet.IsVisible = false;
             }
 
             // The placeholder date (1 January, twelve years ago) is asked about once; choosing any

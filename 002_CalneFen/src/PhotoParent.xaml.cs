@@ -35,7 +35,8 @@ namespace CalneFen
             {
                 using (var ms = new System.IO.MemoryStream())
                 {
-                    file.GetStream().CopyTo(ms);
+                    using (var photo = file.GetStream())
+                        photo.CopyTo(ms);
                     file?.Dispose();
 
                     await Navigation.PushModalAsync(_circleCropperView);
@@ -62,7 +63,7 @@ namespace CalneFen
         static string PasswordHintText(PasswordScore score)
         {
             if (score >= PasswordScore.Strong)
-                return PasswordAdvisor.Hint == PasswordHint.None ? null : AppResources.PasswordGreatNotPerfect;
+                return PasswordAdvisor.Hint == PasswordHint.Perfect ? null : AppResources.PasswordGreatNotPerfect;
 
             switch (PasswordAdvisor.Hint)
             {
@@ -93,7 +94,7 @@ namespace CalneFen
             await Task.WhenAll(
                 uiElement.ScaleTo(1.5, duration, Easing.CubicIn),
                 uiElement.FadeTo(1, duration / 2, Easing.CubicInOut)
-                         .ContinueWith(_ => uiElement.ScaleTo(1, duration, Easing.CubicOut))
+                         .ContinueWith(_ => uiElement.ScaleTo(1, duration, Easing.CubicOut), TaskScheduler.FromCurrentSynchronizationContext()).Unwrap()
             );
         }
 

@@ -18,13 +18,13 @@ namespace CalneFen
 
         void OnCloseButtonClicked(object sender, EventArgs args)
         {
-            buttonAccent.AbortAnimation("buttonAccent");
+            this.AbortAnimation("BlinkingBoxViewBlink");
             ((Register)this.Parent).Close();
         }
 
         async void OnPrimaryActionButtonClicked(object sender, EventArgs args)
         {
-            buttonAccent.AbortAnimation("buttonAccent");
+            this.AbortAnimation("BlinkingBoxViewBlink");
             (this.Parent as Register).GoToStep(this);
         }
 
@@ -46,7 +46,7 @@ namespace CalneFen
             // about 250 ms.
             await Task.WhenAll(uiElement.ScaleTo(1.5, duration, Easing.CubicIn),
                                uiElement.FadeTo(1, duration / 2, Easing.CubicInOut)
-                                .ContinueWith(_ => uiElement.ScaleTo(1, duration, Easing.CubicOut)));
+                                .ContinueWith(_ => uiElement.ScaleTo(1, duration, Easing.CubicOut), TaskScheduler.FromCurrentSynchronizationContext()).Unwrap());
         }
 
         /// <summary>

@@ -103,7 +103,7 @@ namespace CalneFen
             // finishes, so the back-scale can overlap the first ScaleTo.
             await Task.WhenAll(new Task[] {
                 uiElement.ScaleTo(1.5, duration, Easing.CubicIn),
-                uiElement.FadeTo(1, duration/2, Easing.CubicInOut).ContinueWith(_ => uiElement.ScaleTo(1, duration, Easing.CubicOut))
+                uiElement.FadeTo(1, duration/2, Easing.CubicInOut).ContinueWith(_ => uiElement.ScaleTo(1, duration, Easing.CubicOut), TaskScheduler.FromCurrentSynchronizationContext()).Unwrap()
             });
         }
 

@@ -108,7 +108,7 @@ namespace CalneFen
         {
             await Task.WhenAll(
                 uiElement.ScaleTo(1.5, duration, Easing.CubicIn),
-                uiElement.FadeTo(1, duration / 2, Easing.CubicInOut).ContinueWith(_ => uiElement.ScaleTo(1, duration, Easing.CubicOut))
+                uiElement.FadeTo(1, duration / 2, Easing.CubicInOut).ContinueWith(_ => uiElement.ScaleTo(1, duration, Easing.CubicOut), TaskScheduler.FromCurrentSynchronizationContext()).Unwrap()
             );
         }
     }

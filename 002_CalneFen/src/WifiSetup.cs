@@ -56,10 +56,9 @@ namespace CalneFen
                 uiElement.ScaleTo(1.5, duration, Easing.CubicIn),
                 uiElement.FadeTo(1, duration / 2, Easing.CubicInOut).ContinueWith(_ =>
                 {
-                    // WhenAll does not wait for this scale back, since ContinueWith wraps it
-                    // unawaited.
+                    // Unwrapped, so WhenAll also waits for this scale back.
                     return uiElement.ScaleTo(1, duration, Easing.CubicOut);
-                })
+                }, TaskScheduler.FromCurrentSynchronizationContext()).Unwrap()
             );
 
         }

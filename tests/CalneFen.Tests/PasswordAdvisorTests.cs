@@ -10,7 +10,7 @@ namespace CalneFen.Tests
         [InlineData("abc", PasswordScore.VeryWeak, PasswordHint.IncreaseLength)]
         [InlineData("abcdefghij1", PasswordScore.Medium, PasswordHint.AddMixedCase)]
         [InlineData("abcdefgh", PasswordScore.VeryWeak, PasswordHint.AddDigit)]
-        [InlineData("Abcdefgh1!", PasswordScore.VeryStrong, PasswordHint.None)]
+        [InlineData("Abcdefgh1!", PasswordScore.VeryStrong, PasswordHint.Perfect)]
         [InlineData("Abcdefg1!", PasswordScore.Strong, PasswordHint.Perfect)]
         public void ScoresAndHintsFollowTheRules(string password, PasswordScore score, PasswordHint hint)
         {

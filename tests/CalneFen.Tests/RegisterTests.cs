@@ -63,7 +63,7 @@ namespace CalneFen.Tests
                 var hint = parent.FindByName<Label>("passwordHint");
                 password.Text = "secret";
                 Assert.Equal(AppResources.PasswordAddDigit, hint.Text);
-                password.Text = "Secret12!";
+                password.Text = "secret12!xyz";
                 Assert.Equal(AppResources.PasswordGreatNotPerfect, hint.Text);
                 password.Text = "Secret12!xyz";
                 Assert.False(hint.IsVisible);
@@ -253,8 +253,8 @@ namespace CalneFen.Tests
         static T Step<T>() where T : Page
         {
             Assert.True(Loop.RunUntil(() => _register.CurrentPage is T, Wait), "step: " + _register.CurrentPage);
-            // The step animates in (about a second) before the user reads and fills it.
-            Loop.RunFor(TimeSpan.FromSeconds(1.2));
+            // The step animates in (about a second, up to the end of its last scale back) before the user reads and fills it.
+            Loop.RunFor(TimeSpan.FromSeconds(1.5));
             return (T)(Page)_register.CurrentPage;
         }
     }
