@@ -30,16 +30,31 @@ namespace CalneFen {
 			{
 				if(((MissionControlListItem)BindingContext).IsOutOfCredits)
 				{
-					// This branch fades the badge out when the child is out of credits and in when
-					// not, the opposite of the HasNewChats case above.
-					await outOfCreditsNotification.FadeTo(0, 50);
+					await outOfCreditsNotification.FadeTo(100, 50);
 				}
 				else
 				{
-					await outOfCreditsNotification.FadeTo(100, 50);
+					await outOfCreditsNotification.FadeTo(0, 50);
 				}
 			}
         }
+
+		MissionControlListItem _item;
+
+		/// <summary>
+		/// The badges follow the bound item's flags, so its changes are handed to OnPropertyChanged.
+		/// </summary>
+		protected override void OnBindingContextChanged()
+		{
+			base.OnBindingContextChanged();
+			if (_item != null)
+				_item.PropertyChanged -= OnItemPropertyChanged;
+			_item = BindingContext as MissionControlListItem;
+			if (_item != null)
+				_item.PropertyChanged += OnItemPropertyChanged;
+		}
+
+		void OnItemPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) => OnPropertyChanged(e.PropertyName);
 
         protected override async void OnAppearing()
 		{

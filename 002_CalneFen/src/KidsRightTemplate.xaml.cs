@@ -40,11 +40,11 @@ namespace CalneFen
             {
                 if (((MissionControlListItem)BindingContext).IsOutOfCredits)
                 {
-                    await outOfCreditsNotification.FadeTo(0, 50);
+                    await outOfCreditsNotification.FadeTo(100, 50);
                 }
                 else
                 {
-                    await outOfCreditsNotification.FadeTo(100, 50);                
+                    await outOfCreditsNotification.FadeTo(0, 50);                
                 }
 
 
@@ -53,6 +53,23 @@ namespace CalneFen
            
 
         }
+
+        private MissionControlListItem _item;
+
+        /// <summary>
+        /// The bound item's changes are handed to OnPropertyChanged, so the badges follow its flags.
+        /// </summary>
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            if (_item != null)
+                _item.PropertyChanged -= OnItemPropertyChanged;
+            _item = BindingContext as MissionControlListItem;
+            if (_item != null)
+                _item.PropertyChanged += OnItemPropertyChanged;
+        }
+
+        private void OnItemPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) => OnPropertyChanged(e.PropertyName);
 
         /// <summary>
         /// No property change fires for the value already present when the cell appears, so the

@@ -163,8 +163,14 @@ namespace CalneFen
             catch (Exception)
             {
                  // Any exception clears the token, so a half-finished login leaves no token
-                 // behind.
+                 // behind, and the user is told the login failed.
                  AppSettings.Token = string.Empty;  
+                 Acr.UserDialogs.UserDialogs.Instance.Alert(new Acr.UserDialogs.AlertConfig
+                 {
+                     Title = AppResources.LoginFailed,
+                     Message = AppResources.LoginFailed,
+                     OkText = AppResources.Ok
+                 });
             }
             finally
             {

@@ -23,6 +23,7 @@ namespace CalneFen
 		public const string GEOFENCE = "GEOFENCE";
 	
 	    private TimerSubscription chatRefreshTimer;
+	    private Action<object> updateChats;
 
         SamplesViewModel ViewModel {
             get
@@ -143,7 +144,7 @@ namespace CalneFen
             chatRefreshTimer = new TimerSubscription("UpdateChats", 120);
             HeartBeat.AddTimerSubscription(chatRefreshTimer);
             //Listens for when a UpdateChats
-            MessagingCenter.Subscribe<object>(this, "UpdateChats", async (ignore) =>
+            MessagingCenter.Subscribe<object>(this, "UpdateChats", updateChats = async (ignore) =>
             {
                 // This stops overlapping downloads when a tick arrives before the previous one has
                 // finished. The flag is cleared in the finally block below.
@@ -262,6 +263,13 @@ namespace CalneFen
             // Resize the list to make it more aesthetically pleasing
             this.FindByName<ListView>("list").HeightRequest = Math.Min(ViewModel.ListItems.Count * 91, 182);
 
+            // Chat polling stopped in OnDisappearing starts again (taken off first, so it is never
+            // there twice).
+            HeartBeat.RemoveTimerSubscription(chatRefreshTimer);
+            HeartBeat.AddTimerSubscription(chatRefreshTimer);
+            MessagingCenter.Unsubscribe<object>(this, "UpdateChats");
+            MessagingCenter.Subscribe(this, "UpdateChats", updateChats);
+
             // Battery levels and chats are fetched on every appearance, on top of the timer-driven
             // updates.
             await Web.SendBatteryMonitoring(5);
@@ -286,7 +294,7 @@ namespace CalneFen
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
-            // Chat polling by timer stops once the page is hidden.
+            // Chat polling by timer stops while the page is hidden; OnAppearing starts it again.
             HeartBeat.RemoveTimerSubscription(chatRefreshTimer);
             MessagingCenter.Unsubscribe<Object>(this, "UpdateChats");
         }

@@ -61,7 +61,8 @@ namespace CalneFen
 			{
 				// The photo is copied into memory before the file is disposed, so the bytes
 				// outlive the picked file.
-				file.GetStream().CopyTo(ms);
+				using (var photo = file.GetStream())
+					photo.CopyTo(ms);
 				file.Dispose();
 
 				await Navigation.PushModalAsync(_circleCropperView);

@@ -111,7 +111,7 @@ namespace CalneFen
                     {
                         DefaultCamera = CameraDevice.Front,
                         Directory = "Belnotia",
-                        Name = String.Format("Belnotia_{0}", DateTime.Now.ToString("yyMMddhhmmss")),
+                        Name = String.Format("Belnotia_{0}", DateTime.Now.ToString("yyMMddHHmmss")),
                         CompressionQuality = 92,
                         PhotoSize = PhotoSize.Large
                     });
@@ -157,8 +157,9 @@ namespace CalneFen
                 }
                 catch (Exception ex)
                 {
-						// Other failures are only logged; the user sees no alert.
+						// Other failures are logged and, like a cancel, show the no-photo alert.
 						Log.Debug("Exception occurred: " + ex.Message);
+						OnPhotoReceived(null);
                 }
 
                 

@@ -24,10 +24,9 @@ private static readonly XLog.Logger Log = XLog.LogManager.Default.GetLogger("Pro
             get { return (ProfileViewModel)BindingContext; }
         }
         /// <summary>
-        /// One cropper is shared by every instance of this page because the field is static; each
-        /// constructor replaces it and subscribes the new instance.
+        /// Each instance of this page has its own cropper.
         /// </summary>
-        private static CircleCropperView _circleCropperView;
+        private CircleCropperView _circleCropperView;
 
 
 
@@ -76,7 +75,8 @@ private static readonly XLog.Logger Log = XLog.LogManager.Default.GetLogger("Pro
             {
                 // The picked file is copied into memory first so it can be disposed before the
                 // cropper opens.
-                file.GetStream().CopyTo(ms);
+                using (var photo = file.GetStream())
+                    photo.CopyTo(ms);
                 file.Dispose();
 
                 await Navigation.PushModalAsync(_circleCropperView);

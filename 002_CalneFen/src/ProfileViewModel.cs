@@ -108,7 +108,7 @@ namespace CalneFen
                     {
                         DefaultCamera = CameraDevice.Front,
                         Directory = "Belnotia",
-                        Name = $"Belnotia_{DateTime.Now.ToString("yyMMddhhmmss")}",
+                        Name = $"Belnotia_{DateTime.Now.ToString("yyMMddHHmmss")}",
                         CompressionQuality = 92,
                         PhotoSize = PhotoSize.Large
                     });
@@ -149,6 +149,7 @@ namespace CalneFen
                 catch (Exception e)
                 {
                     Log.Debug("Exception occurred: " + e.Message);
+                    OnPhotoReceived(null);
                 }
             });
 
@@ -268,9 +269,10 @@ namespace CalneFen
                     }
                 }
 
-                // The parent is stored locally even when a server call failed, so the next
-                // comparison sees no change and will not retry that upload.
-                Db.Instance.SaveCustomer(Parent);
+                // The parent is stored locally only when every server call went through, so a
+                // failed upload still differs from the stored copy and is sent again next time.
+                if (success)
+                    Db.Instance.SaveCustomer(Parent);
             }
 
             // The toast appears only when every request that was sent succeeded; failures show

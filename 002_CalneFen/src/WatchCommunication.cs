@@ -119,20 +119,17 @@ namespace CalneFen
                 }
             };
 
-            // Each scan lasts 10000 ms (10 seconds).
-            _bleAdapter.ScanTimeout = 10000;
-            await _bleAdapter.StartScanningForDevicesAsync();
-
-            // Attached after the first scan has started. With no watch found it rescans up to 5
+            // Attached before the first scan starts. With no watch found it rescans up to 5
             // more times, about 60 seconds in all.
             _bleAdapter.ScanTimeoutElapsed += async (sender, e) => 
             {
                 if (deviceList.Count == 0 && scans < 5)
                 {
                     Log.Debug("Starting another scan!");
+                    // Counted before the scan: the next timeout is raised while it is awaited.
+                    scans++;
                     await _bleAdapter.StopScanningForDevicesAsync();
                     await _bleAdapter.StartScanningForDevicesAsync();
-                    scans++;
                 }
                 else if (deviceList.Count > 0){
                     Log.Info("Found Belnotia!");
@@ -142,6 +139,10 @@ namespace CalneFen
                     Log.Error("Belnotia not found!");
                 }
             };
+
+            // Each scan lasts 10000 ms (10 seconds).
+            _bleAdapter.ScanTimeout = 10000;
+            await _bleAdapter.StartScanningForDevicesAsync();
         }
         #endregion
 
