@@ -46,9 +46,9 @@ namespace PridaRen {
 								SetNativeControl(targetButton);
 						}
 
-						// The image is loaded only on first attach; later changes arrive through
-						// SourceProperty.
-						if(e.OldElement == null && e.NewElement != null) {
+						// The image is loaded on each attach, also of another element; later
+						// changes arrive through SourceProperty.
+						if(e.NewElement != null) {
 								if(RoundButtonElement != null && RoundButtonElement.Image != null) {
 										await SetImageAsync(RoundButtonElement.Image, (int) RoundButtonElement.WidthRequest, (int) RoundButtonElement.HeightRequest, (ImageButton) Control);
 								}
@@ -68,14 +68,15 @@ namespace PridaRen {
 				}
 				
 				/// <summary>
-				/// The handler is chosen by source type. The loaded bitmap is disposed right after
-				/// it is handed to the button.
+				/// The handler is chosen by source type; a source without one (none, or another
+				/// type) clears the image. The loaded bitmap is disposed right after it is handed
+				/// to the button.
 				/// </summary>
 				async System.Threading.Tasks.Task SetImageAsync(ImageSource source, int widthRequest, int heightRequest, ImageButton targetButton) {
 	
 						var handler = GetHandler(source);
 						
-						var image = await handler.LoadImageAsync(source, Context);
+						var image = handler != null ? await handler.LoadImageAsync(source, Context) : null;
 						try {
 							targetButton.SetImageBitmap(image);
 							targetButton.Invalidate();

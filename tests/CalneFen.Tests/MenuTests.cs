@@ -133,6 +133,16 @@ namespace CalneFen.Tests
             Choose((MainMenu)Family.Root.Master, typeof(ProfilePage));
             Assert.True(loop.RunUntil(() => Sent(family, "positionupdates").Count == 3, Family.Wait));
             Assert.Equal(0, (int)Sent(family, "positionupdates").Last()["level"]);
+
+            // The round button's renderer taken for another button shows that one's image; a button without one shows none.
+            var renderer = (PridaRen.RoundButtonRenderer)Platform.GetRenderer(refresh);
+            var native = (Android.Widget.ImageButton)renderer.Control;
+            Assert.True(loop.RunUntil(() => native.ImageBitmap != null, Family.Wait));
+            var shown = native.ImageBitmap;
+            renderer.SetElement(new RoundButton { Image = "check_location" });
+            Assert.True(loop.RunUntil(() => native.ImageBitmap != shown, Family.Wait));
+            ((RoundButton)renderer.Element).Image = null;
+            Assert.True(loop.RunUntil(() => native.ImageBitmap == null, Family.Wait));
         }
 
         static void Sos()
