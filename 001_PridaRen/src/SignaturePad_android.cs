@@ -38,13 +38,13 @@ namespace PridaRen
         private SignaturePad Element;
 
         /// <summary>
-        /// Segments are kept on the element rather than in this view, so reading or drawing
-        /// requires an element.
+        /// Segments are kept on the element; a view without an element keeps its own.
         /// </summary>
         private List<List<TimedPoint>> mSegments
         {
-            get { return Element.TimedPoints; }
+            get { return Element != null ? Element.TimedPoints : mOwnSegments; }
         }
+        private List<List<TimedPoint>> mOwnSegments = new List<List<TimedPoint>>();
 
         /// <summary>
         /// Side in pixels of the backing bitmap before layout, and the size cap for decoded images;

@@ -86,6 +86,11 @@ namespace CalneFen.Tests
             var shown = Rows(chat).Single();
             Assert.Equal((ChatProcessing.MessageType.VISUAL, "Piet"), (shown.MessageType, shown.FromName));
             Assert.Equal(saved.CacheImage, shown.CacheImage);
+
+            // A pad made without an element, as its constructor allows, starts empty and takes points.
+            var own = new PridaRen.SignaturePad_android(Android.App.Application.Context, null);
+            Assert.True(own.IsEmpty());
+            own.AddPoint(new TimedPoint(10, 10));
         }
 
         /// <summary>Record starts and stops the recorder; the recording plays back, goes to the watch and plays from its row.</summary>
