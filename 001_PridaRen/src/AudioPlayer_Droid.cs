@@ -25,6 +25,8 @@ namespace PridaRen {
 				AudioManager mAudioManager;
 				Mode mMode;
 				bool mWasSpeakerOn;
+				// Set while PlayAudio has speaker and mode forced, until completion restores them.
+				bool mForced;
 
 				string audioFilePath;
 				string audioFileName = "voice";
@@ -52,13 +54,14 @@ namespace PridaRen {
 
 				/// <summary>
 				/// The speakerphone and audio mode saved by PlayAudio are restored when a clip
-				/// ends.
+				/// ends or is stopped.
 				/// </summary>
 				void Player_Completion(object sender, EventArgs e) {
 						Player.Reset();
 
 						mAudioManager.SpeakerphoneOn = mWasSpeakerOn;
 						mAudioManager.Mode = mMode;
+						mForced = false;
 				}
 
 				/// <summary>
@@ -73,11 +76,13 @@ namespace PridaRen {
 								try {
 										// The previous speaker and mode are saved before they are
 										// forced to speaker and in-call, so that completion can
-										// undo the change.
-										mWasSpeakerOn = mAudioManager.SpeakerphoneOn;
+										// undo the change; while an earlier clip still has them
+										// forced, its saved values are kept.
+										mWasSpeakerOn = mForced ? mWasSpeakerOn : mAudioManager.SpeakerphoneOn;
 										mAudioManager.SpeakerphoneOn = true;
-										mMode = mAudioManager.Mode;
+										mMode = mForced ? mMode : mAudioManager.Mode;
 										mAudioManager.Mode = Mode.InCall;
+										mForced = true;
 										Player.SetDataSource(AudioFilePath + "/" + AudioFileName + ".mp4");
 										Player.SetAudioStreamType(global::Android.Media.Stream.Ring);
 										Player.PrepareAsync();
@@ -115,6 +120,9 @@ namespace PridaRen {
 								if(Player != null) {
 										if(Player.IsPlaying) {
 												Player.Stop();
+										}
+										if(mForced) {
+												Player_Completion(Player, EventArgs.Empty);
 										}
 								}
 						}

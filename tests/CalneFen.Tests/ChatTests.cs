@@ -122,6 +122,18 @@ namespace CalneFen.Tests
             ((IButtonController)play).SendClicked();
             Assert.Equal(played + 1, MediaPlayer.Played.Count);
             Assert.Equal(MediaRecorder.Microphone, File.ReadAllBytes(MediaPlayer.Played.Last()));
+
+            // The clip played over the recording's playback, once ended, and one stopped by leaving the chat (for the
+            // manual), give back the speaker and mode they forced.
+            var audio = (AudioManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.AudioService);
+            MediaPlayer.FinishPlayback();
+            Assert.Equal((false, Mode.Normal), (audio.SpeakerphoneOn, audio.Mode));
+            ((IButtonController)play).SendClicked();
+            Assert.Equal((true, Mode.InCall), (audio.SpeakerphoneOn, audio.Mode));
+            var entries = ((MainMenu)Family.Root.Master).FindByName<ListView>("sampleListView");
+            entries.SelectedItem = ((IEnumerable<SampleGroup>)entries.ItemsSource).SelectMany(g => g).Single(s => s.PageType == typeof(About));
+            Assert.True(Launcher.MainLoop.RunUntil(() => Launcher.PageInFront is About, Family.Wait));
+            Assert.Equal((false, Mode.Normal), (audio.SpeakerphoneOn, audio.Mode));
         }
 
         /// <summary>
