@@ -23,7 +23,9 @@ namespace PridaRen
 
         public void SetLocale()
         {
-            new CultureInfo(Java.Util.Locale.Default.ToString().Replace("_", "-"));
+            var ci = new CultureInfo(Java.Util.Locale.Default.ToString().Replace("_", "-"));
+            System.Threading.Thread.CurrentThread.CurrentCulture = ci;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = ci;
         }
     }
 }
