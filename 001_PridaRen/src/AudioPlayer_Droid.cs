@@ -169,6 +169,7 @@ namespace PridaRen {
 								}
 
 								Player.SetDataSource(afd.FileDescriptor, afd.StartOffset, afd.Length);
+								afd.Close();
 								Player.SetAudioStreamType(global::Android.Media.Stream.VoiceCall);
 								Player.Prepare();
 						}

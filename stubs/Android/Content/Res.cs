@@ -200,5 +200,8 @@ namespace Android.Content.Res
         public Java.IO.FileDescriptor FileDescriptor { get; }
         public long StartOffset { get; }
         public long Length { get; }
+
+        /// <summary>Nothing is held open here.</summary>
+        public void Close() { }
     }
 }
