@@ -196,6 +196,12 @@ namespace PridaRen {
 														CRS = "EPSG:4326"
 												};
 												
+												// The replaced markers' bitmaps leave Mapsui's registry.
+												if(_markerLayer.DataSource is MemoryProvider replaced) {
+														foreach(SymbolStyle style in replaced.Features.SelectMany(f => f.Styles).OfType<SymbolStyle>()) {
+																BitmapRegistry.Instance.Unregister(style.BitmapId);
+														}
+												}
 												_markerLayer.DataSource = memoryProvider;
 												
 												mapControl.Map.Layers.Add(_markerLayer);
@@ -301,7 +307,8 @@ namespace PridaRen {
 				}
 		
 				/// <summary>
-				/// Each call registers a new bitmap in Mapsui's global registry.
+				/// Each call registers a new bitmap in Mapsui's global registry; SetMarkers
+				/// unregisters it when the marker is replaced.
 				/// </summary>
 				SymbolStyle CreateMarkerBitmapStyle(double scale, Bitmap bitmap) {
 						System.IO.Stream stream = new MemoryStream();

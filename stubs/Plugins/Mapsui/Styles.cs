@@ -109,6 +109,14 @@ namespace Mapsui.Styles
             }
         }
 
+        public void Unregister(int id)
+        {
+            lock (_bitmaps)
+            {
+                _bitmaps[id] = null;
+            }
+        }
+
         public object Get(int id)
         {
             lock (_bitmaps)
