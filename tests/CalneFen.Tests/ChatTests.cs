@@ -95,6 +95,11 @@ namespace CalneFen.Tests
             var shown = Rows(chat).Single();
             Assert.Equal((ChatProcessing.MessageType.VISUAL, "Piet"), (shown.MessageType, shown.FromName));
             Assert.Equal(saved.CacheImage, shown.CacheImage);
+
+            // A pad made without an element, as its constructor allows, starts empty and takes points.
+            var own = new PridaRen.SignaturePad_android(Android.App.Application.Context, null);
+            Assert.True(own.IsEmpty());
+            own.AddPoint(new TimedPoint(10, 10));
         }
 
         /// <summary>Record starts and stops the recorder; the recording plays back, goes to the watch and plays from its row.</summary>
@@ -126,6 +131,18 @@ namespace CalneFen.Tests
             ((IButtonController)play).SendClicked();
             Assert.Equal(played + 1, MediaPlayer.Played.Count);
             Assert.Equal(MediaRecorder.Microphone, File.ReadAllBytes(MediaPlayer.Played.Last()));
+
+            // The clip played over the recording's playback, once ended, and one stopped by leaving the chat (for the
+            // manual), give back the speaker and mode they forced.
+            var audio = (AudioManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.AudioService);
+            MediaPlayer.FinishPlayback();
+            Assert.Equal((false, Mode.Normal), (audio.SpeakerphoneOn, audio.Mode));
+            ((IButtonController)play).SendClicked();
+            Assert.Equal((true, Mode.InCall), (audio.SpeakerphoneOn, audio.Mode));
+            var entries = ((MainMenu)Family.Root.Master).FindByName<ListView>("sampleListView");
+            entries.SelectedItem = ((IEnumerable<SampleGroup>)entries.ItemsSource).SelectMany(g => g).Single(s => s.PageType == typeof(About));
+            Assert.True(Launcher.MainLoop.RunUntil(() => Launcher.PageInFront is About, Family.Wait));
+            Assert.Equal((false, Mode.Normal), (audio.SpeakerphoneOn, audio.Mode));
         }
 
         /// <summary>

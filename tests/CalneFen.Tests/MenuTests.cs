@@ -143,6 +143,16 @@ namespace CalneFen.Tests
             Assert.Equal(0, (int)Sent(family, "positionupdates").Last()["level"]);
             // Nor does the map's title keep ticking.
             Assert.Null(HeartBeat.GetTimerSubscriptionByName("updateLastUpdated"));
+
+            // The round button's renderer taken for another button shows that one's image; a button without one shows none.
+            var renderer = (PridaRen.RoundButtonRenderer)Platform.GetRenderer(refresh);
+            var native = (Android.Widget.ImageButton)renderer.Control;
+            Assert.True(loop.RunUntil(() => native.ImageBitmap != null, Family.Wait));
+            var shown = native.ImageBitmap;
+            renderer.SetElement(new RoundButton { Image = "check_location" });
+            Assert.True(loop.RunUntil(() => native.ImageBitmap != shown, Family.Wait));
+            ((RoundButton)renderer.Element).Image = null;
+            Assert.True(loop.RunUntil(() => native.ImageBitmap == null, Family.Wait));
         }
 
         static void Sos()
