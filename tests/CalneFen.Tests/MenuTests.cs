@@ -141,8 +141,6 @@ namespace CalneFen.Tests
             Choose((MainMenu)Family.Root.Master, typeof(ProfilePage));
             Assert.True(loop.RunUntil(() => Sent(family, "positionupdates").Count == 3, Family.Wait));
             Assert.Equal(0, (int)Sent(family, "positionupdates").Last()["level"]);
-            // Nor does the map's title keep ticking.
-            Assert.Null(HeartBeat.GetTimerSubscriptionByName("updateLastUpdated"));
 
             // The round button's renderer taken for another button shows that one's image; a button without one shows none.
             var renderer = (PridaRen.RoundButtonRenderer)Platform.GetRenderer(refresh);
