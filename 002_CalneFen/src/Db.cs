@@ -506,10 +506,12 @@ namespace CalneFen
             // Newest first by MessageId, then paged by skip and limit; read under the lock the
             // writers hold.
             lock (locker)
+            {
                 return textChats.Union(otherChats)
                     .OrderByDescending(y => y.MessageId)
                     .Skip(skip)
                     .Take(limit).ToList();
+            }
         }
 
         public string GetVoice(int messageId)

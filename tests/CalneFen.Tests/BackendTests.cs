@@ -165,11 +165,7 @@ namespace CalneFen.Tests
                 AppSettings.ServerHost = family.Backend;
                 Family.SaveWizardState(Family.Imei2, Family.Iccid2, Family.ChildName2);
 
-                var alert = Task.Run(async () =>
-                {
-                    var group = await Web.GetOrCreateGroup(Family.Imei2);
-                    return await Web.Register(group.value.group, group.value.exist);
-                }).GetAwaiter().GetResult();
+                var alert = Family.Submit(Family.Imei2);
 
                 Assert.Equal(AppResources.RegistrationFailed, alert?.Message);
                 Assert.False(AppSettings.IsConfigured);

@@ -74,15 +74,22 @@ namespace CalneFen.Tests
         /// <summary>A new backend stand-in on a free loopback port, the app's settings pointed at it; nobody registered yet.</summary>
         public static Family NewBackend()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
             typeof(MainApplication).Assembly.GetTypes();
-            var family = new Family { Backend = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port };
-            listener.Stop();
+            var family = new Family { Backend = FreeAddress() };
             family._backend = global::Backend.Start(family.Backend);
             AppSettings.ServerHost = family.Backend;
             AppSettings.GeoCoderHost = family.Backend;
             return family;
+        }
+
+        /// <summary>An address on a loopback port that is free now (http://127.0.0.1:port).</summary>
+        public static string FreeAddress()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var address = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return address;
         }
 
         /// <summary>Registers the family on a new backend stand-in; the app is not started yet.</summary>
@@ -95,13 +102,7 @@ namespace CalneFen.Tests
             Forms.Init(null, null);
             SaveWizardState(Imei, Iccid, ChildName);
 
-            // SubmitRegistration's server step.
-            var alert = Task.Run(async () =>
-            {
-                var group = await Web.GetOrCreateGroup(Imei);
-                Assert.Equal(Web.OK, group.status);
-                return await Web.Register(group.value.group, group.value.exist);
-            }).GetAwaiter().GetResult();
+            var alert = Submit(Imei);
             Assert.True(alert == null, alert?.Message);
             Assert.True(AppSettings.IsConfigured);
             if (secondChild)
@@ -112,17 +113,23 @@ namespace CalneFen.Tests
                     Imei = Imei2, Iccid = Iccid2, FirstName = ChildName2, LastName = "Jansen", Gender = (int)EnumGenders.Male,
                     Birthday = new DateTime(2013, 9, 1), Avatar = Constants.Image.PlaceHolderAvatar
                 });
-                alert = Task.Run(async () =>
-                {
-                    var group = await Web.GetOrCreateGroup(Imei2);
-                    Assert.Equal(Web.OK, group.status);
-                    return await Web.Register(group.value.group, group.value.exist);
-                }).GetAwaiter().GetResult();
+                alert = Submit(Imei2);
                 Assert.True(alert == null, alert?.Message);
             }
 
             family.Read();
             return family;
+        }
+
+        /// <summary>SubmitRegistration's server step for that watch (its group, then Web.Register); returns its alert, null when it went through.</summary>
+        public static Acr.UserDialogs.AlertConfig Submit(string imei)
+        {
+            return Task.Run(async () =>
+            {
+                var group = await Web.GetOrCreateGroup(imei);
+                Assert.Equal(Web.OK, group.status);
+                return await Web.Register(group.value.group, group.value.exist);
+            }).GetAwaiter().GetResult();
         }
 
         /// <summary>What the walkthrough, PhotoChild, PhotoParent and RegisterAddress leave for the parent and that child.</summary>

@@ -104,10 +104,7 @@ namespace CalneFen.Tests
         /// <summary>Serves the exchange rates (the cubes given, in the daily XML's form) on a free loopback port; returns its address.</summary>
         static string ServeRates(string cubes)
         {
-            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            free.Start();
-            var url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
+            var url = Family.FreeAddress() + "/";
             var server = new System.Net.HttpListener();
             server.Prefixes.Add(url);
             server.Start();
