@@ -199,7 +199,7 @@ namespace CalneFen
                     }
                     catch (Exception ex)
                     {
-                        Log.Error("Error occurred when downloading chats");
+                        Log.Error("Error occurred when processing downloaded chats: " + ex.Message);
                     }
                     finally
                     {

@@ -109,6 +109,8 @@ namespace CalneFen
                                 {
                                     Log.Info("Device: " + device.Name + " does not have Belnotia services");
                                 }
+                                // The IDs are all that is read, so no device stays connected.
+                                await _bleAdapter.DisconnectDeviceAsync(device);
                             }
                         }
                     }

@@ -50,6 +50,7 @@ namespace Plugin.BLE.Abstractions.Contracts
         Task StartScanningForDevicesAsync();
         Task StopScanningForDevicesAsync();
         Task ConnectToDeviceAsync(IDevice device);
+        Task DisconnectDeviceAsync(IDevice device);
     }
 
     public interface IDevice

@@ -64,5 +64,8 @@ namespace Plugin.BLE
         {
             return Task.FromException(new Plugin.BLE.Abstractions.Exceptions.DeviceConnectionException(device.Name, "The device is not in range."));
         }
+
+        /// <summary>No device is ever connected, so there is nothing to close.</summary>
+        public Task DisconnectDeviceAsync(IDevice device) => Task.CompletedTask;
     }
 }
