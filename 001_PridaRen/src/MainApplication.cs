@@ -30,8 +30,8 @@ namespace PridaRen
     {
         public static FastFileTarget FileLog;
         protected static Logger Log => LogManager.Default.GetLogger(nameof(MainApplication));
-        public MainApplication(IntPtr handle, Android.Runtime.JniHandleOwnership transer)
-          : base(handle, transer)
+        public MainApplication(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
+          : base(handle, transfer)
         {
         }
 
@@ -122,8 +122,8 @@ namespace PridaRen
             var lineFormatter = new LineFormatter();
             var config = new LogConfig(lineFormatter);
 
-            var conosleTarget = new ConsoleTarget(lineFormatter);
-            config.AddTarget(LogLevel.Debug, LogLevel.Fatal, conosleTarget);
+            var consoleTarget = new ConsoleTarget(lineFormatter);
+            config.AddTarget(LogLevel.Debug, LogLevel.Fatal, consoleTarget);
 
             FileLog = new FastFileTarget(lineFormatter, FileSystem.Current.LocalStorage.Path + "/belnotia.log");
             // The file target takes only Debug level, while the console receives Debug through
