@@ -68,7 +68,7 @@ namespace PridaRen
 
             // Notification channels exist only from API 26; the id must match the one
             // CreateChannel and the local notifications use.
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 PushNotificationManager.DefaultNotificationChannelId = "DefaultChannel";
                 PushNotificationManager.DefaultNotificationChannelName = "General";
@@ -146,7 +146,7 @@ namespace PridaRen
                 mChannelCreated = true;
                 var notificationManager = Android.App.Application.Context.GetSystemService(Android.App.Application.NotificationService) as NotificationManager;
 
-                if ((int)Build.VERSION.SdkInt >= 26)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     var channel = new NotificationChannel("DefaultChannel", "General", NotificationImportance.High);
                     channel.EnableLights(true);
