@@ -112,7 +112,7 @@ namespace CalneFen {
                 Resolver.SetResolver(resolverContainer.GetResolver());
             }
 
-            if ((int)Android.OS.Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.Lollipop)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
             {
                 this.ActionBar.SetIcon(new Android.Graphics.Drawables.ColorDrawable(Resources.GetColor(Android.Resource.Color.Transparent)));
                 this.ActionBar.SetDisplayShowTitleEnabled(true);
