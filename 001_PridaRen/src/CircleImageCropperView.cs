@@ -35,9 +35,9 @@ namespace PridaRen
             // Takes the size from the measure spec, falling back to the minimum plus padding when
             // the spec is unspecified; the base call afterwards measures the children and sets the
             // final dimension.
-            int mHeight = View.GetDefaultSize(SuggestedMinimumHeight + PaddingTop + PaddingBottom, heightMeasureSpec);
-            int mWidth = View.GetDefaultSize(SuggestedMinimumWidth + PaddingLeft + PaddingRight, widthMeasureSpec);
-            SetMeasuredDimension((int)mWidth, (int)mHeight);
+            int height = View.GetDefaultSize(SuggestedMinimumHeight + PaddingTop + PaddingBottom, heightMeasureSpec);
+            int width = View.GetDefaultSize(SuggestedMinimumWidth + PaddingLeft + PaddingRight, widthMeasureSpec);
+            SetMeasuredDimension(width, height);
 
             base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
         }
