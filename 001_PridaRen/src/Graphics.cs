@@ -7,7 +7,7 @@ namespace PridaRen {
 		/// The source is stretched to fill the target rectangle and clipped to the inscribed
 		/// circle. For example, 100 x 80 becomes 50 x 50 with the default sizes.
 		/// </summary>
-		public static Bitmap MakeRoundImage(Bitmap scaleBitmapImage, int targetWidth = 50, int targetHeight = 50) {
+		public static Bitmap MakeRoundImage(Bitmap sourceBitmap, int targetWidth = 50, int targetHeight = 50) {
 			Bitmap targetBitmap = Bitmap.CreateBitmap(targetWidth, targetHeight, Bitmap.Config.Argb8888);
 			Canvas canvas = new Canvas(targetBitmap);
 			Path path = new Path();
@@ -17,7 +17,6 @@ namespace PridaRen {
 				Path.Direction.Ccw);
 
 			canvas.ClipPath(path);
-			Bitmap sourceBitmap = scaleBitmapImage;
 			
 			canvas.DrawBitmap(sourceBitmap,
 				new Rect(0, 0, sourceBitmap.Width, sourceBitmap.Height),

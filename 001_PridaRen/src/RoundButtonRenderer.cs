@@ -111,7 +111,7 @@ namespace PridaRen {
 				/// Builds a round bitmap at the requested size, the same way as
 				/// Graphics.MakeRoundImage, and disposes the input bitmap.
 				/// </summary>
-				public Bitmap GetRoundedShape(Bitmap scaleBitmapImage) {
+				public Bitmap GetRoundedShape(Bitmap sourceBitmap) {
 						
 						int targetWidth = Convert.ToInt32(Element.WidthRequest);
 						int targetHeight = Convert.ToInt32(Element.HeightRequest);
@@ -126,7 +126,6 @@ namespace PridaRen {
 														Android.Graphics.Path.Direction.Ccw);
 								
 						canvas.ClipPath(path);
-						Bitmap sourceBitmap = scaleBitmapImage;
 						canvas.DrawBitmap(sourceBitmap, 
 											new Android.Graphics.Rect(0, 0, sourceBitmap.Width, sourceBitmap.Height), 
 											new Android.Graphics.Rect(0, 0, targetWidth, targetHeight), null);
