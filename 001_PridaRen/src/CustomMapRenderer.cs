@@ -287,9 +287,9 @@ namespace PridaRen {
 				/// images are scaled up.
 				/// </summary>
 				public Bitmap scaleDown(Bitmap realImage, float maxImageSize, bool filter) {
-						float ratio = Math.Min((float)maxImageSize / realImage.Width, (float)maxImageSize / realImage.Height);
-						int width = (int)Math.Round((float)ratio * realImage.Width);
-						int height = (int)Math.Round((float)ratio * realImage.Height);
+						float ratio = Math.Min(maxImageSize / realImage.Width, maxImageSize / realImage.Height);
+						int width = (int)Math.Round(ratio * realImage.Width);
+						int height = (int)Math.Round(ratio * realImage.Height);
 
 						return Bitmap.CreateScaledBitmap(realImage, width, height, filter);
 				}
