@@ -63,7 +63,7 @@ namespace PridaRen
             }
 
             SetWillNotDraw(false);
-            SetBackgroundResource(2130837606);
+            SetBackgroundResource(Resource.Drawable.circle);
 
             mMinWidth = 7f;
             mMaxWidth = 20f;
