@@ -63,10 +63,10 @@ namespace PridaRen
             // array leaves the current picture in place.
             if (e.PropertyName == CircleCropperView.ImageProperty.PropertyName)
             {
-                var bitmap = ((CircleCropperView)Element).Image;
-                if (bitmap != null && bitmap.Length > 0)
+                var imageBytes = ((CircleCropperView)Element).Image;
+                if (imageBytes != null && imageBytes.Length > 0)
                 {
-                    var bmp = Android.Graphics.BitmapFactory.DecodeByteArray(bitmap, 0, bitmap.Length);
+                    var bmp = Android.Graphics.BitmapFactory.DecodeByteArray(imageBytes, 0, imageBytes.Length);
                     if (bmp != null)
                     {
                         cropImageView.SetImageBitmap(bmp);
