@@ -89,8 +89,8 @@ namespace PridaRen
             view = inflater.Inflate(Resource.Layout.CircleImageView, this, false);
             cropImageView = (CropImageView)view.FindViewById(Resource.Id.CropImageView);
             buttonBar = (LinearLayout)view.FindViewById(Resource.Id.buttonbar);
-            var rotate_left = (Button)view.FindViewById(Resource.Id.Button_rotate);
-            rotate_left.Click += delegate
+            var rotateButton = (Button)view.FindViewById(Resource.Id.Button_rotate);
+            rotateButton.Click += delegate
             {
                 cropImageView.RotateImage(ROTATE_NINETY_DEGREES);
             };
