@@ -110,8 +110,6 @@ namespace PridaRen {
 								fs.Write(sound, 0, sound.Length);
 						}
 
-						FileInfo voiceFile = new FileInfo(AudioFilePath + "/" + AudioFileName + ".mp4");
-
 						PlayAudio();
 				}
 				
