@@ -69,7 +69,7 @@ namespace PridaRen
 
             }
             
-            return path.ToString();
+            return path;
         }
     }
 }
