@@ -25,8 +25,8 @@ namespace CalneFen
 			int cIndex;
 			float t;
 			double cx , cy;
-			double px = (double)0.00000;
-			double py = (double)0.00000;
+			double px = 0.00000;
+			double py = 0.00000;
 
 			for(cIndex = 0;cIndex <= steps;cIndex++)
 			{
