@@ -204,9 +204,7 @@ namespace CalneFen
                 compressed = product.ToArray();
             }
 
-            var result = System.Convert.ToBase64String(compressed);
-
-            return result;
+            return System.Convert.ToBase64String(compressed);
         }
 
         /// <summary>
@@ -251,9 +249,9 @@ namespace CalneFen
             }
 
 List<List<TimedPoint>> distinctList = new List<List<TimedPoint>>();
-foreach (var y in list){
+foreach (var segment in list){
     // Distinct works per segment, so duplicate points are dropped only within a single stroke.
-    distinctList.Add(y.ToList().Distinct().ToList());
+    distinctList.Add(segment.ToList().Distinct().ToList());
 }
 
 Log.Debug($"Max points: x:{maxx}, y:{maxy}", null);
