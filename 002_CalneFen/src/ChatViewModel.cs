@@ -124,8 +124,7 @@ namespace CalneFen
                 {
                     Log.Debug("Adding message: " + chatresult.MessageId + " to collection!");
 
-                    var tmpchat = new ChatView(chatresult);
-                    Messages.Add(tmpchat);
+                    Messages.Add(new ChatView(chatresult));
                 }
             }
             else
@@ -134,10 +133,9 @@ namespace CalneFen
                 foreach(Chat chatresult in chatsFromDb)
                 {
                     Log.Debug("Inserting message ID: " + chatresult.MessageId);
-                    var tmpchat = new ChatView(chatresult);
                     // Each row goes to index 0, so a batch ends up ordered opposite to how the
                     // database returned it.
-                    Messages.Insert(0, tmpchat);
+                    Messages.Insert(0, new ChatView(chatresult));
                 }
 
                 // Only the first page scrolls to the end here; later pages are older history added
@@ -187,7 +185,7 @@ namespace CalneFen
 
                 foreach (var inkStroke in doodle.TimedPoints)
                 {
-                    JArray Stroke = new JArray();
+                    JArray stroke = new JArray();
                     foreach (var point in inkStroke)
                     {
                         JObject item = new JObject();
@@ -196,9 +194,9 @@ namespace CalneFen
                         item.Add("timestamp", point.timestamp);
                         //the timestamp helps keep a uniform line quality when redrawing it
 
-                        Stroke.Add(item);
+                        stroke.Add(item);
                     }
-                    parentItem.Add(Stroke);
+                    parentItem.Add(stroke);
                 }
                 // strRes is built but never sent; only the compressed form below goes to the
                 // server.
@@ -228,12 +226,12 @@ namespace CalneFen
                     // and timestamp.
                     JArray resultArray = JArray.Parse(result.value);
 
-                    Chat _chat = new Chat { FromCustomerId = json.fromcustomerid, Message = json.message, MessageId = Convert.ToInt32(resultArray[0].Value<int>("chatid")), MessageType = ChatProcessing.MessageType.VISUAL, TimeStamp = AndroidTime.From(resultArray[0].Value<int>("timestamp")), ToCustomerId = json.tocustomerid };
-                    Db.Instance.SaveChat(_chat);
+                    Chat chat = new Chat { FromCustomerId = json.fromcustomerid, Message = json.message, MessageId = resultArray[0].Value<int>("chatid"), MessageType = ChatProcessing.MessageType.VISUAL, TimeStamp = AndroidTime.From(resultArray[0].Value<int>("timestamp")), ToCustomerId = json.tocustomerid };
+                    Db.Instance.SaveChat(chat);
 
                     // The cached image is keyed by the server-assigned id so a later redraw can
                     // find it.
-                    doodle.SaveCacheImage(_chat.MessageId);
+                    doodle.SaveCacheImage(chat.MessageId);
                 }
                 else
                     Log.Error("Error sending chat!");
@@ -267,8 +265,8 @@ namespace CalneFen
 
                         JArray resultArray = JArray.Parse(result.value);
 
-                        Chat _chat = new Chat { FromCustomerId = json.fromcustomerid, Message = message, MessageId = Convert.ToInt32(resultArray[0].Value<int>("chatid")), MessageType = ChatProcessing.MessageType.TEXT, TimeStamp = AndroidTime.From(resultArray[0].Value<int>("timestamp")), ToCustomerId = json.tocustomerid };
-                        Db.Instance.SaveChat(_chat);
+                        Chat chat = new Chat { FromCustomerId = json.fromcustomerid, Message = message, MessageId = resultArray[0].Value<int>("chatid"), MessageType = ChatProcessing.MessageType.TEXT, TimeStamp = AndroidTime.From(resultArray[0].Value<int>("timestamp")), ToCustomerId = json.tocustomerid };
+                        Db.Instance.SaveChat(chat);
 
                         //Send Event Back to update the Chat Window
                         MessagingCenter.Send<object>(new object(), "removechat");
@@ -321,8 +319,8 @@ namespace CalneFen
 
                             JArray resultArray = JArray.Parse(result.value);
 
-                            Chat _chat = new Chat { FromCustomerId = json.fromcustomerid, Message = message, MessageId = Convert.ToInt32(resultArray[0].Value<int>("chatid")), MessageType = ChatProcessing.MessageType.VOICE, TimeStamp = AndroidTime.From(resultArray[0].Value<int>("timestamp")), ToCustomerId = json.tocustomerid };
-                            Db.Instance.SaveChat(_chat);
+                            Chat chat = new Chat { FromCustomerId = json.fromcustomerid, Message = message, MessageId = resultArray[0].Value<int>("chatid"), MessageType = ChatProcessing.MessageType.VOICE, TimeStamp = AndroidTime.From(resultArray[0].Value<int>("timestamp")), ToCustomerId = json.tocustomerid };
+                            Db.Instance.SaveChat(chat);
 
                             //Send Event Back to update the Chat Window
                             MessagingCenter.Send<ChatViewModel>(this, "removevoice");
