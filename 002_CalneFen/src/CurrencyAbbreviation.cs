@@ -30,7 +30,7 @@ namespace CalneFen
 				{
 					// FromCountryCode falls back to the OUTSIDEEU entry, so it must stay in this
 					// list. If a code appears twice, the first entry wins.
-					var temp = new List<VatAbbreviationItem>() {
+					_items = new List<VatAbbreviationItem>() {
 						new VatAbbreviationItem() { Country = "AT", Percentage= 21 },
 						new VatAbbreviationItem() { Country = "BE", Percentage= 21 },
 						new VatAbbreviationItem() { Country = "BG", Percentage= 20 },
@@ -61,7 +61,6 @@ namespace CalneFen
 						new VatAbbreviationItem() { Country = "NL", Percentage= 21 },
 						new VatAbbreviationItem() { Country = "OUTSIDEEU", Percentage= 0 },
 					};
-					_items = temp;
 				}
 
 				return _items;
