@@ -41,9 +41,9 @@ namespace CalneFen
         {
             var mi = ((MenuItem)sender);
             // Null if the bound item is not an Event.
-            var titem = mi.CommandParameter as Event;
+            var evt = mi.CommandParameter as Event;
 
-            await Navigation.PushAsync(new AddEventPage(titem));
+            await Navigation.PushAsync(new AddEventPage(evt));
         }
 
         private void Events_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
@@ -76,19 +76,19 @@ namespace CalneFen
                 }
 
                 // The new activity is created for this day's weekday in the current mode.
-                var dia = new AddEventPage(((CalendarDayView)sender).CalendarDayViewModel.Weekday, Mode);
+                var addEventPage = new AddEventPage(((CalendarDayView)sender).CalendarDayViewModel.Weekday, Mode);
                 // Re-raised with this view as sender so listeners see which day changed.
-                dia.OnEventsChanged += (s, f) => OnEventsChanged?.Invoke(this, f);
-                await Navigation.PushModalAsync(dia, true);
+                addEventPage.OnEventsChanged += (s, f) => OnEventsChanged?.Invoke(this, f);
+                await Navigation.PushModalAsync(addEventPage, true);
 
             });
         }
 
         private async void DayListView_ItemTapped(object sender, ItemTappedEventArgs e)
         {
-            var dia = new AddEventPage((Event)e.Item);
-            dia.OnEventsChanged += (s, f) => OnEventsChanged?.Invoke(this, f);
-            await Navigation.PushModalAsync(dia, true);
+            var addEventPage = new AddEventPage((Event)e.Item);
+            addEventPage.OnEventsChanged += (s, f) => OnEventsChanged?.Invoke(this, f);
+            await Navigation.PushModalAsync(addEventPage, true);
         }
 
         public async void OnDelete(object sender, EventArgs e)
