@@ -212,18 +212,18 @@ namespace CalneFen
             // = 7, so days 7 to 14 match. The test compares the day number only within today's
             // month and year.
             int diff = today.Day - (int)todayWeekday;
-            bool isday = false;
+            bool inSameWeek = false;
 
             if (today.Year == dt.Year && today.Month == dt.Month && dt.Day >= diff && dt.Day <= diff + 7)
             {
-                isday = true;
+                inSameWeek = true;
             }
             else
             {
-                isday = false;
+                inSameWeek = false;
             }
 
-            return isday;
+            return inSameWeek;
         }
 
         /// <summary>
