@@ -16,8 +16,7 @@ namespace CalneFen
             if (value != null)
                 rtn = ImageSource.FromStream(() =>
                 {
-                    var ms = new MemoryStream((Byte[])value);
-                    return ms;
+                    return new MemoryStream((Byte[])value);
                 });
 
             return rtn;
