@@ -85,11 +85,11 @@ namespace CalneFen {
 								{
 									MissionControlListItem customer = (MissionControlListItem)this.BindingContext;			
 
-									var animation1 = new Animation(v => sendchat.Scale = v, 0.9, 1);
+									var animation = new Animation(v => sendchat.Scale = v, 0.9, 1);
 									// The 500 ms pulse scales from 0.9 back to 1, and the finish
 									// callback forces Scale to exactly 1; the final false means it
 									// never repeats.
-									sendchat.Animate("SimpleAnimation", animation1, 16, 500, Easing.SinInOut, (v, c) => sendchat.Scale = 1, () => false);
+									sendchat.Animate("SimpleAnimation", animation, 16, 500, Easing.SinInOut, (v, c) => sendchat.Scale = 1, () => false);
 
 									AppSettings.ToCustomerId = customer.CustomerId;
 
@@ -127,8 +127,8 @@ namespace CalneFen {
 					Device.BeginInvokeOnMainThread (async () => {
 						MissionControlListItem customer = (MissionControlListItem)BindingContext;
 
-						var animation1 = new Animation(v => checklocation.Scale = v, 0.9, 1);
-						checklocation.Animate("SimpleAnimation", animation1, 16, 500, Easing.SinInOut, (v, c) => checklocation.Scale = 1, () => false);
+						var animation = new Animation(v => checklocation.Scale = v, 0.9, 1);
+						checklocation.Animate("SimpleAnimation", animation, 16, 500, Easing.SinInOut, (v, c) => checklocation.Scale = 1, () => false);
 
 						if (App.PageTypeIsAlreadyAtTopOfStack (typeof(MissionControl))) {
 							// When the map is already on top, it is reset in place to this child
@@ -154,8 +154,8 @@ namespace CalneFen {
 								{
 									MissionControlListItem customer = (MissionControlListItem)BindingContext;
 
-									var animation1 = new Animation(v => simcard.Scale = v, 0.9, 1);
-									simcard.Animate("SimpleAnimation", animation1, 16, 500, Easing.SinInOut, (v, c) => simcard.Scale = 1, () => false);
+									var animation = new Animation(v => simcard.Scale = v, 0.9, 1);
+									simcard.Animate("SimpleAnimation", animation, 16, 500, Easing.SinInOut, (v, c) => simcard.Scale = 1, () => false);
 
 									if (!App.PageTypeIsAlreadyAtTopOfStack (typeof(Simcard))) {
 										Simcard page = new Simcard(customer);
@@ -191,8 +191,8 @@ namespace CalneFen {
 									MessagingCenter.Send<object>(new object(), "RefreshList");
 								};
 							}
-							var animation1 = new Animation(v => photo.Scale = v, 0.9, 1);
-							photo.Animate("SimpleAnimation", animation1, 16, 500, Easing.SinInOut, (v, c) => photo.Scale = 1, () => false);
+							var animation = new Animation(v => photo.Scale = v, 0.9, 1);
+							photo.Animate("SimpleAnimation", animation, 16, 500, Easing.SinInOut, (v, c) => photo.Scale = 1, () => false);
 							await App.Navigation.PushAsync(_profileChildPage);
 						})
 				});
@@ -203,8 +203,8 @@ namespace CalneFen {
                         {
                             MissionControlListItem customer = (MissionControlListItem)BindingContext;
 
-                            var animation1 = new Animation(v => battery.Scale = v, 0.9, 1);
-                            battery.Animate("SimpleAnimation", animation1, 16, 500, Easing.SinInOut, (v, c) => battery.Scale = 1, () => false);
+                            var animation = new Animation(v => battery.Scale = v, 0.9, 1);
+                            battery.Animate("SimpleAnimation", animation, 16, 500, Easing.SinInOut, (v, c) => battery.Scale = 1, () => false);
 
                             // Asks for battery monitoring with an argument of 5.
                             await Web.SendBatteryMonitoring(5);

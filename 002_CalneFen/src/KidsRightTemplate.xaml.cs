@@ -106,11 +106,11 @@ namespace CalneFen
 
                         MissionControlListItem kid = (MissionControlListItem)BindingContext;
 
-						var Animation = new Animation(d => sendchat.Scale = d, 0.9, 1);
+						var animation = new Animation(d => sendchat.Scale = d, 0.9, 1);
 						// Pulses the icon from 0.9 to 1 over 500 ms in 16 ms steps; on finish
 						// Scale goes back to 1, and the repeat callback returns false so it plays
 						// once.
-						sendchat.Animate("SimpleAnimation", Animation, 16, 500,
+						sendchat.Animate("SimpleAnimation", animation, 16, 500,
 						Easing.SinInOut, (d, b) => sendchat.Scale = 1, () => false);
 
 						// The target customer is set before navigating so the chat opens for this
@@ -125,9 +125,9 @@ namespace CalneFen
 
                         if (!App.PageTypeIsAlreadyAtTopOfStack(typeof(ChatMessagesList)))
                         {
-                            var obj = new ChatMessagesList(kid.CustomerId);
+                            var page = new ChatMessagesList(kid.CustomerId);
 
-                            await CalneFen.App.Instance.NavigateToSample(CalneFen.App.Navigation, false, obj);
+                            await CalneFen.App.Instance.NavigateToSample(CalneFen.App.Navigation, false, page);
                         }
                         else
                         {
@@ -136,9 +136,9 @@ namespace CalneFen
                             // different child.
                             if(((ChatMessagesList)((NavigationPage)((RootPage)App.Instance.MainPage).Detail).CurrentPage).CustomerId!=kid.CustomerId)
                             {
-                                var obj = new ChatMessagesList(kid.CustomerId);
+                                var page = new ChatMessagesList(kid.CustomerId);
 
-                                await CalneFen.App.Instance.NavigateToSample(CalneFen.App.Navigation, false, obj);
+                                await CalneFen.App.Instance.NavigateToSample(CalneFen.App.Navigation, false, page);
 
                             }
                         }
@@ -155,8 +155,8 @@ namespace CalneFen
                         MissionControlListItem kid = (MissionControlListItem)BindingContext;
 
 
-						var Animation = new Animation(d => checklocation.Scale = d, 0.9, 1);
-						checklocation.Animate("SimpleAnimation", Animation, 16, 500,
+						var animation = new Animation(d => checklocation.Scale = d, 0.9, 1);
+						checklocation.Animate("SimpleAnimation", animation, 16, 500,
 						Easing.SinInOut, (d, b) => checklocation.Scale = 1, () => false);
 
 						// When the map is already on top it is reset to this child instead of a
@@ -172,8 +172,8 @@ namespace CalneFen
                             // Without a position, -1 is passed for latitude, longitude and the
                             // update ticks; the ticks fall to -1 only when Position is null,
                             // whatever LastUpdate holds.
-                            var obj = new MissionControl(kid.CustomerId, kid.Position != null ? kid.Position.Latitude : -1, kid.Position != null ? kid.Position.Longitude : -1, 0, kid.Position != null ? kid.LastUpdate.Ticks : -1);
-                            await CalneFen.App.Instance.NavigateToSample(CalneFen.App.Navigation, false, obj);
+                            var page = new MissionControl(kid.CustomerId, kid.Position != null ? kid.Position.Latitude : -1, kid.Position != null ? kid.Position.Longitude : -1, 0, kid.Position != null ? kid.LastUpdate.Ticks : -1);
+                            await CalneFen.App.Instance.NavigateToSample(CalneFen.App.Navigation, false, page);
                         }
                     });
                 })
@@ -188,14 +188,14 @@ namespace CalneFen
 
                         MissionControlListItem kid = (MissionControlListItem)BindingContext;
 
-						var Animation = new Animation(d => simcard.Scale = d, 0.9, 1);
-						simcard.Animate("SimpleAnimation", Animation, 16, 500,
+						var animation = new Animation(d => simcard.Scale = d, 0.9, 1);
+						simcard.Animate("SimpleAnimation", animation, 16, 500,
 						Easing.SinInOut, (d, b) => simcard.Scale = 1, () => false);
 
 						if (!App.PageTypeIsAlreadyAtTopOfStack(typeof(Simcard)))
                         {
-                            var obj = new Simcard(kid);
-                            await CalneFen.App.Instance.NavigateToSample(CalneFen.App.Navigation, false, obj);
+                            var page = new Simcard(kid);
+                            await CalneFen.App.Instance.NavigateToSample(CalneFen.App.Navigation, false, page);
                         }
                         else
                         {
@@ -203,9 +203,9 @@ namespace CalneFen
                             // a new one is pushed only for a different child.
                             if (((Simcard)((NavigationPage)((RootPage)App.Instance.MainPage).Detail).CurrentPage).CustomerId != kid.CustomerId)
                             {
-                                var obj = new Simcard(kid);
+                                var page = new Simcard(kid);
 
-                                await CalneFen.App.Instance.NavigateToSample(CalneFen.App.Navigation, false, obj);
+                                await CalneFen.App.Instance.NavigateToSample(CalneFen.App.Navigation, false, page);
 
                             }
                         }
@@ -231,8 +231,8 @@ namespace CalneFen
 
 
 
-					var Animation = new Animation(d => photo.Scale = d, 0.9, 1);
-					photo.Animate("SimpleAnimation", Animation, 16, 500,
+					var animation = new Animation(d => photo.Scale = d, 0.9, 1);
+					photo.Animate("SimpleAnimation", animation, 16, 500,
 					Easing.SinInOut, (d, b) => photo.Scale = 1, () => false);
 
 					await App.Navigation.PushAsync(_profileChildPage);
@@ -249,8 +249,8 @@ namespace CalneFen
                     MissionControlListItem kid = (MissionControlListItem)BindingContext;
 
 
-					var Animation = new Animation(d => battery.Scale = d, 0.9, 1);
-					battery.Animate("SimpleAnimation", Animation, 16, 500,
+					var animation = new Animation(d => battery.Scale = d, 0.9, 1);
+					battery.Animate("SimpleAnimation", animation, 16, 500,
 					Easing.SinInOut, (d, b) => battery.Scale = 1, () => false);
 
 					await Web.SendBatteryMonitoring(5);
