@@ -520,11 +520,11 @@ namespace CalneFen
             return database.Table<Chat>().Where(x => x.ID == messageId).Single().Message;
         }
 
-        internal int ChatExists(int chatid)
+        internal int ChatExists(int messageId)
         {
             lock (locker)
             {
-                Chat chat = database.Table<Chat>().FirstOrDefault(x => x.MessageId == chatid);
+                Chat chat = database.Table<Chat>().FirstOrDefault(x => x.MessageId == messageId);
                 if (chat != null)
                 {
                     return chat.ID;
