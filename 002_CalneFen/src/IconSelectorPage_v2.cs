@@ -2,8 +2,6 @@ using System;
 using Xamarin.Forms;
 using DLToolkit.Forms.Controls;
 
-using JLToolkit = DLToolkit.Forms.Controls;
-
 namespace CalneFen
 {
     /// <summary>
