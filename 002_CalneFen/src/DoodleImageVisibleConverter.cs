@@ -25,13 +25,13 @@ namespace CalneFen
 
             if (parameter.GetType() == typeof(ChatLeftMessageItemTemplate))
             {
-                var obj = (ChatView)((ChatLeftMessageItemTemplate)parameter).BindingContext;
-                return SetVisible(obj);
+                var chatview = (ChatView)((ChatLeftMessageItemTemplate)parameter).BindingContext;
+                return SetVisible(chatview);
             }
             else if (parameter.GetType() == typeof(ChatRightMessageItemTemplate))
             {
-                var obj = (ChatView)((ChatRightMessageItemTemplate)parameter).BindingContext;
-                return SetVisible(obj);
+                var chatview = (ChatView)((ChatRightMessageItemTemplate)parameter).BindingContext;
+                return SetVisible(chatview);
             }
 
             // Any other parameter type shows the image without checking cached bytes.
