@@ -268,8 +268,7 @@ namespace CalneFen
                 KidsWhereAbouts.Add(marker);
             }
             // add or update
-            var newList = new ObservableCollection<WhereAbouts>(KidsWhereAbouts);
-            KidsWhereAbouts = newList;
+            KidsWhereAbouts = new ObservableCollection<WhereAbouts>(KidsWhereAbouts);
         }
 
         /// <summary>
@@ -317,8 +316,7 @@ namespace CalneFen
             }
             // A new collection instance is assigned so bindings see the update, as in
             // UpdateHomeMarker.
-            var newList = new ObservableCollection<WhereAbouts>(KidsWhereAbouts);
-            KidsWhereAbouts = newList;
+            KidsWhereAbouts = new ObservableCollection<WhereAbouts>(KidsWhereAbouts);
 
         }
 
