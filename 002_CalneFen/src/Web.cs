@@ -254,7 +254,7 @@ namespace CalneFen
 			//*************************************************** register address
 			if (address.AddressId == 0)
 			{
-				var result1 = await RegisterAddress(
+				var addressResult = await RegisterAddress(
 				       (float)address.Latitude,
 					(float)address.Longitude,
 				       address.IsoCode,
@@ -267,9 +267,9 @@ namespace CalneFen
 				       address.AddressLine,
 				       familyId);
 				// A timeout in PostAsJson returns null; the address then stays unregistered.
-				if (result1 != null && result1.status == OK)
+				if (addressResult != null && addressResult.status == OK)
 				{
-					address.AddressId = Convert.ToInt32(result1.value);
+					address.AddressId = Convert.ToInt32(addressResult.value);
 					Db.Instance.SaveAddress(address);
 				}
 			}
@@ -277,7 +277,7 @@ namespace CalneFen
 			//*************************************************** register customer (parent)
 			if (parent.CustomerId == 0)
 			{
-				var result2 = await RegisterCustomer(
+				var parentResult = await RegisterCustomer(
 					parent.GroupId,
 				       parent.NickName,
 				       parent.FirstName,
@@ -292,9 +292,9 @@ namespace CalneFen
 				       AppSettings.UserName,
                     address.AddressId > 0 ? address.AddressId : -1
 				);
-				if (result2 != null && result2.status == OK)
+				if (parentResult != null && parentResult.status == OK)
 				{
-					parent.CustomerId = Convert.ToInt32(result2.value);
+					parent.CustomerId = Convert.ToInt32(parentResult.value);
 					Db.Instance.SaveCustomer(parent);
 				}
 				else
@@ -312,15 +312,15 @@ namespace CalneFen
 			if (AppSettings.DeviceId == 0)
 			{
                 AppSettings.DeviceGuid = Plugin.DeviceInfo.CrossDevice.Device.DeviceId;
-				var result3 = await RegisterDevice(
+				var phoneResult = await RegisterDevice(
                     parent.CustomerId.ToString(),
                     Plugin.DeviceInfo.CrossDevice.Device.DeviceId,
 				       Xamarin.Forms.Device.RuntimePlatform == Xamarin.Forms.Device.Android ? 3 : 1,
 				       familyId);
 
-				if (result3 != null && result3.status == OK)
+				if (phoneResult != null && phoneResult.status == OK)
 				{
-					AppSettings.DeviceId = Convert.ToInt32(result3.value);
+					AppSettings.DeviceId = Convert.ToInt32(phoneResult.value);
 				}
 			}
 
@@ -339,7 +339,7 @@ namespace CalneFen
 					{
 						// The child is registered with role 2, no email, no password and no
 						// username, and uses the parent's language. The parent uses role 1.
-						var result8 = await RegisterCustomer(
+						var childResult = await RegisterCustomer(
 							familyId,
 						   null,
 						   reg.FirstName,
@@ -352,9 +352,9 @@ namespace CalneFen
                         Languages.All[(int) parent.Language].Name,
 						   2,
 						   null);
-						if (result8 != null && result8.status == OK)
+						if (childResult != null && childResult.status == OK)
 						{
-							reg.ChildId = Convert.ToInt32(result8.value);
+							reg.ChildId = Convert.ToInt32(childResult.value);
 							Db.Instance.SaveRegistration(reg);
 						}
 						else
@@ -369,10 +369,10 @@ namespace CalneFen
 
 					if (reg.BelnotiaId == 0)
 					{
-						var result9 = await RegisterDevice(Convert.ToString(reg.ChildId), reg.Imei, 2, familyId, buildnumber);
-						if (result9 != null && result9.status == OK)
+						var watchResult = await RegisterDevice(Convert.ToString(reg.ChildId), reg.Imei, 2, familyId, buildnumber);
+						if (watchResult != null && watchResult.status == OK)
 						{
-							reg.BelnotiaId = Convert.ToInt32(result9.value);
+							reg.BelnotiaId = Convert.ToInt32(watchResult.value);
 							Db.Instance.SaveRegistration(reg);
 						}
 					}
@@ -394,12 +394,12 @@ namespace CalneFen
 
 						if (reg.AvatarId == 0 && !string.IsNullOrEmpty(reg.FirstName))
 						{
-							var result14 = await PutAvatar(reg.ChildId, reg.Avatar);
-							if (result14 != null && result14.status == OK)
+							var childAvatarResult = await PutAvatar(reg.ChildId, reg.Avatar);
+							if (childAvatarResult != null && childAvatarResult.status == OK)
 							{
 								// The new AvatarId is kept only in memory here; SaveRegistration
 								// is not called after it.
-								reg.AvatarId = Convert.ToInt32(result14.value);
+								reg.AvatarId = Convert.ToInt32(childAvatarResult.value);
 							}
 							else
 							{
@@ -413,8 +413,8 @@ namespace CalneFen
 
 						if (parent.AvatarId == 0)
 						{
-							var result13 = await PutAvatar(parent.CustomerId, parent.Avatar);
-							if (result13 == null || result13.status != OK)
+							var parentAvatarResult = await PutAvatar(parent.CustomerId, parent.Avatar);
+							if (parentAvatarResult == null || parentAvatarResult.status != OK)
 							{
 								Log.Error("Parent avatar could not be uploaded!");
 							}
@@ -689,10 +689,10 @@ namespace CalneFen
 			{
 				if (reg != null && reg.ChildId > 0)
 				{
-					var result1 = await GetCustomer(reg.ChildId);
-					if (result1 != null && result1.status == OK)
+					var customerResult = await GetCustomer(reg.ChildId);
+					if (customerResult != null && customerResult.status == OK)
 					{
-						var customer = result1.value[0].Value<JObject>();
+						var customer = customerResult.value[0].Value<JObject>();
 						// GetValue returns null for a missing key, so a response without birthday,
 						// firstname, lastname or gender throws. The catch below swallows that, and
 						// nothing is saved.
@@ -708,13 +708,13 @@ namespace CalneFen
 						// as female.
 						reg.Gender = customer.GetValue("gender").Value<string>() == "M" ? (int)EnumGenders.Male : (int)EnumGenders.Female;
 
-						var result2 = await GetAvatar(reg.ChildId);
-						if (result2 != null && result2.status == OK)
+						var avatarResult = await GetAvatar(reg.ChildId);
+						if (avatarResult != null && avatarResult.status == OK)
 						{
 							// -1 marks an avatar that came from the server, so the zero check in
 							// Register will not upload it again.
 							reg.AvatarId = -1;
-							reg.Avatar = result2.value;
+							reg.Avatar = avatarResult.value;
 						}
 
 						Db.Instance.SaveRegistration(reg);
@@ -740,18 +740,18 @@ namespace CalneFen
 				{
 					lastMessageId = Db.Instance.GetLastMessageId((int)AppSettings.CustomerId);
 				}
-				var result1 = await GetChatList(customerId, deviceId, lastMessageId);
-				if (result1 != null && result1.status == OK)
+				var chatListResult = await GetChatList(customerId, deviceId, lastMessageId);
+				if (chatListResult != null && chatListResult.status == OK)
 				{
-					var chats = result1.value;
+					var chats = chatListResult.value;
 					foreach (JObject chat in chats)
 					{
-						var result2 = await GetChat(chat.GetValue("chatid").Value<int>());
-						if (result2 != null)
+						var chatResult = await GetChat(chat.GetValue("chatid").Value<int>());
+						if (chatResult != null)
 						{
 							// The fetched chat value is added to the list entry under "message"
 							// before processing.
-							chat.Add("message", result2.value);
+							chat.Add("message", chatResult.value);
 							await ChatProcessing.ProcessMessage(chat);
                         }
 						else
