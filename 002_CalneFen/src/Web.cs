@@ -283,11 +283,11 @@ namespace CalneFen
 				       parent.FirstName,
 				       parent.MiddleName,
 				       parent.LastName,
-                    Genders.Adults[(int)parent.Gender].Name,
+                    Genders.Adults[parent.Gender].Name,
 					DateTime.MinValue,
 				       parent.Email,
 				       AppSettings.Password,
-                    Languages.All[(int) parent.Language].Name,
+                    Languages.All[parent.Language].Name,
 					1,
 				       AppSettings.UserName,
                     address.AddressId > 0 ? address.AddressId : -1
@@ -345,11 +345,11 @@ namespace CalneFen
 						   reg.FirstName,
 						   reg.MiddleName,
 						   reg.LastName,
-                        Genders.Kids[(int)reg.Gender].Name,
+                        Genders.Kids[reg.Gender].Name,
 						   reg.Birthday,
 						   null,
 						   null,
-                        Languages.All[(int) parent.Language].Name,
+                        Languages.All[parent.Language].Name,
 						   2,
 						   null);
 						if (childResult != null && childResult.status == OK)
