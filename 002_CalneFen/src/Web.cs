@@ -1418,9 +1418,9 @@ namespace CalneFen
                 postStream.Write(raw, 0, raw.Length);
                 var response = await httpWebRequest.GetResponseAsync();
                 var reader = new System.IO.StreamReader(response.GetResponseStream());
-                var strReader = await reader.ReadToEndAsync();
+                var responseText = await reader.ReadToEndAsync();
                 reader.Close();
-                var result = JsonConvert.DeserializeObject<ResultGroupJson>(strReader);
+                var result = JsonConvert.DeserializeObject<ResultGroupJson>(responseText);
 
                 return result;
             }
@@ -1473,10 +1473,10 @@ namespace CalneFen
                                         AppSettings.Token = result.value;
                                     }
                                 }
-								var bodyy = body as BaseJson;
-								if (bodyy != null)
+								var baseJson = body as BaseJson;
+								if (baseJson != null)
                                 {
-                                    Log.Error("Body token matches DB: " + (bodyy.sestoken == AppSettings.Token));
+                                    Log.Error("Body token matches DB: " + (baseJson.sestoken == AppSettings.Token));
                                 }
                                 if (result.status == ERROR)
 							    {
@@ -1506,12 +1506,12 @@ namespace CalneFen
                                             // after the token has been refreshed. The retried
                                             // body's sestoken getter reads AppSettings.Token again
                                             // when it is serialized.
-                                            App.WebRequests.AddToTopOfQueue<ResultJson, ResultJson>(ParseUrl(LOGINURL), login, (t2) =>
+                                            App.WebRequests.AddToTopOfQueue<ResultJson, ResultJson>(ParseUrl(LOGINURL), login, (loginResult) =>
                                             {
-                                                if (t2.status == OK)
+                                                if (loginResult.status == OK)
                                                 {
                                                     Log.Debug("Token updated! " + arg.value);
-                                                    AppSettings.Token = t2.value;
+                                                    AppSettings.Token = loginResult.value;
                                                     App.Instance.IsLoggedIn = true;
                                                 }
                                                 return null;
@@ -1521,9 +1521,9 @@ namespace CalneFen
                                             // token-error path. Its result replaces the one that
                                             // failed.
                                             retrying = true;
-                                            App.WebRequests.AddToQueue<ResultJson, ResultJson>(url, body, (t3) =>
+                                            App.WebRequests.AddToQueue<ResultJson, ResultJson>(url, body, (retryResult) =>
                                             {
-                                                result = t3;
+                                                result = retryResult;
                                                 done.Set();
                                                 Device.BeginInvokeOnMainThread(() => 
 												{ 
@@ -1614,9 +1614,9 @@ namespace CalneFen
             postStream.Write(raw, 0, raw.Length);
             var response = await httpWebRequest.GetResponseAsync();
             var reader = new System.IO.StreamReader(response.GetResponseStream());
-            var strReader = await reader.ReadToEndAsync();
+            var responseText = await reader.ReadToEndAsync();
             reader.Close();
-            AppSettings.Token = strReader;
+            AppSettings.Token = responseText;
         }
 
         /// <summary>
@@ -1652,20 +1652,20 @@ namespace CalneFen
                                         password = password
                                     };
 
-                                    App.WebRequests.AddToTopOfQueue<ResultJson, ResultJson>(ParseUrl(LOGINURL), login, (t2) =>
+                                    App.WebRequests.AddToTopOfQueue<ResultJson, ResultJson>(ParseUrl(LOGINURL), login, (loginResult) =>
                                     {
-                                        if (t2.status == OK)
+                                        if (loginResult.status == OK)
                                         {
                                             Log.Debug("Token updated! " + arg.value);
-                                            AppSettings.Token = t2.value;
+                                            AppSettings.Token = loginResult.value;
                                         }
                                         return null;
                                     });
 
                                     retrying = true;
-                                    App.WebRequests.AddToQueue<ResultJsonJson, ResultJsonJson>(url, body, (t3) =>
+                                    App.WebRequests.AddToQueue<ResultJsonJson, ResultJsonJson>(url, body, (retryResult) =>
                                     {
-                                        result = t3;
+                                        result = retryResult;
                                         done.Set();
                                         return null;
                                     });
@@ -1751,12 +1751,12 @@ namespace CalneFen
                                         password = password
                                     };
 
-                                    App.WebRequests.AddToTopOfQueue<ResultJson, ResultJson>(ParseUrl(LOGINURL), login, (t2) =>
+                                    App.WebRequests.AddToTopOfQueue<ResultJson, ResultJson>(ParseUrl(LOGINURL), login, (loginResult) =>
                                     {
-                                        if (t2.status == OK)
+                                        if (loginResult.status == OK)
                                         {
                                             Device.BeginInvokeOnMainThread(() => Log.Debug("Token updated! " + arg.value));
-                                            AppSettings.Token = t2.value;
+                                            AppSettings.Token = loginResult.value;
                                         }
                                         return null;
                                     });
@@ -1764,9 +1764,9 @@ namespace CalneFen
 
 
                                     retrying = true;
-                                    App.WebRequests.AddToQueue<ResultArrayJson, ResultArrayJson>(url, body, (t3) =>
+                                    App.WebRequests.AddToQueue<ResultArrayJson, ResultArrayJson>(url, body, (retryResult) =>
                                     {
-                                        result = t3;
+                                        result = retryResult;
                                         done.Set();
                                         return null;
                                     });
@@ -1844,7 +1844,7 @@ namespace CalneFen
             var reg = Db.Instance.GetRegistrations().Where(x => x.ChildId == customerId).FirstOrDefault();
             if (reg != null)
             {
-                var jb = new SendDirectMessage
+                var directMessage = new SendDirectMessage
                 {
                     id = reg.ChildId,
                     message = JsonConvert.SerializeObject(new MessageParentWatching
@@ -1854,7 +1854,7 @@ namespace CalneFen
                     })
                 };
 
-                var result = await PostAsJson(ParseUrl(SENDDIRECTMESSAGE), jb);
+                var result = await PostAsJson(ParseUrl(SENDDIRECTMESSAGE), directMessage);
                 if (result != null && result.status == OK)
                 {
                     Log.Debug(string.Format("Sent alertlevel {0} to child", alertlevel));
@@ -1881,7 +1881,7 @@ namespace CalneFen
             {
                 if (reg != null)
                 {
-                    var jb = new SendDirectMessage
+                    var directMessage = new SendDirectMessage
                     {
                         id = reg.ChildId,
                         message = JsonConvert.SerializeObject(new BatteryMonitoringMessage
@@ -1891,7 +1891,7 @@ namespace CalneFen
                         })
                     };
 
-                    var result = await PostAsJson(ParseUrl(SENDDIRECTMESSAGE), jb);
+                    var result = await PostAsJson(ParseUrl(SENDDIRECTMESSAGE), directMessage);
                     if (result != null && result.status == OK)
                     {
                         Log.Debug(string.Format("Sent battery monitoring {0} to child", alertlevel));
