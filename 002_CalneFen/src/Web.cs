@@ -1420,9 +1420,7 @@ namespace CalneFen
                 var reader = new System.IO.StreamReader(response.GetResponseStream());
                 var responseText = await reader.ReadToEndAsync();
                 reader.Close();
-                var result = JsonConvert.DeserializeObject<ResultGroupJson>(responseText);
-
-                return result;
+                return JsonConvert.DeserializeObject<ResultGroupJson>(responseText);
             }
             catch (Exception)
             {
