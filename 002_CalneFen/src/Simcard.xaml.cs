@@ -38,9 +38,9 @@ namespace CalneFen
             // Selecting the placeholder first keeps the conversion handler from doing anything
             // until the user picks a real currency.
             pickerTo.SelectedIndex = 0;
-            foreach (var rbi in CurrencyAbbrevations.Items)
+            foreach (var currency in CurrencyAbbrevations.Items)
             {
-                pickerTo.Items.Add(rbi.Name);
+                pickerTo.Items.Add(currency.Name);
             }
             // Any selection change triggers a conversion; the null arguments are unused by the
             // handler.
@@ -203,19 +203,19 @@ namespace CalneFen
                     string iso = address.IsoCode;
                     if (iso != null)
                     {
-                        var rbi = VatAbbreviations.FromCountryCode(iso);
-                        if (rbi != null)
+                        var vat = VatAbbreviations.FromCountryCode(iso);
+                        if (vat != null)
                         {
                             // Percentage is divided before multiplying, so a rate of 21 on an
                             // amount of 20 gives 0.21 × 20 = 4.20 tax and a total of 24.20,
                             // rounded to cents.
-                            taxAmount = Math.Round(rbi.Percentage / 100 * amount, 2);
+                            taxAmount = Math.Round(vat.Percentage / 100 * amount, 2);
                             totalAmount = amount + taxAmount;
                         }
                         // Shown whenever the country code is known, even with no VAT entry; then
                         // the rate reads 0 and the total keeps its previous value.
                         taxes.Text = String.Format(AppResources.AmountDue, totalAmount.ToString("N2"),
-                            (rbi?.Percentage ?? 0).ToString("N0"));
+                            (vat?.Percentage ?? 0).ToString("N0"));
                     }
                 }
 
