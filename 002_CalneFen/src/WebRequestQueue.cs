@@ -39,7 +39,7 @@ namespace CalneFen
         /// </summary>
         private static QueueRequest currentRequest;
 
-        private HttpClient webRequest;
+        private HttpClient httpClient;
 
         /// <summary>
         /// Index 0 is the request in flight while the status is Busy; inserts at the top go to
@@ -101,7 +101,7 @@ namespace CalneFen
         public WebRequestQueue()
         {
             currentStatus = QueueStatus.Stopped;
-            webRequest = null;
+            httpClient = null;
         }
 
         #endregion
@@ -173,7 +173,7 @@ namespace CalneFen
         {
             var indexesToRemove = new List<int>();
 
-            int tempIndex = 0;
+            int removedCount = 0;
             int fullIndex = 0;
 
             foreach (var request in requests)
@@ -193,9 +193,9 @@ namespace CalneFen
                 // remove positions 2, then 5-1=4.
                 foreach (var index in indexesToRemove)
                 {
-                    lock (requests) requests.RemoveAt(index - tempIndex);
+                    lock (requests) requests.RemoveAt(index - removedCount);
 
-                    tempIndex++;
+                    removedCount++;
                 }
             }
         }
@@ -216,10 +216,10 @@ namespace CalneFen
             {
                 currentStatus = QueueStatus.Stopped;
 
-                if (webRequest != null)
+                if (httpClient != null)
                 {
-                    webRequest.Dispose();
-                    webRequest = null;
+                    httpClient.Dispose();
+                    httpClient = null;
                 }
 
                 lock (requests)
@@ -242,10 +242,10 @@ namespace CalneFen
                 {
                     currentStatus = QueueStatus.Stopped;
 
-                    if (webRequest != null)
+                    if (httpClient != null)
                     {
-                        webRequest.Dispose();
-                        webRequest = null;
+                        httpClient.Dispose();
+                        httpClient = null;
                     }
                 }
                 else if (requests.Count > 0)
@@ -255,9 +255,9 @@ namespace CalneFen
             {
                 try
                 {
-                    // A non-null webRequest means a send still holds a client, so starting now
+                    // A non-null httpClient means a send still holds a client, so starting now
                     // would run two requests at once.
-                    if (requests.Count() > 0 && webRequest == null)
+                    if (requests.Count() > 0 && httpClient == null)
                     {
                         currentStatus = QueueStatus.Idle;
 
@@ -267,7 +267,7 @@ namespace CalneFen
                     }
                     else
                     {
-                        Log.Debug("MakeRequest not called: " + requests.Count() + (webRequest == null ? "NULL!!" : "OK"));
+                        Log.Debug("MakeRequest not called: " + requests.Count() + (httpClient == null ? "NULL!!" : "OK"));
                     }
                 }
                 catch (Exception ex)
@@ -321,12 +321,12 @@ namespace CalneFen
 
                     // The field is assigned inside using, so after the block it still refers to a
                     // disposed client. The finally block nulls it only when the list is empty.
-                    using (webRequest = new HttpClient())
+                    using (httpClient = new HttpClient())
                     {
                         content = new StringContent(jsonParam);
                         content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
 
-                        var response = await webRequest.PostAsync(new Uri(currentRequest.Url), content);
+                        var response = await httpClient.PostAsync(new Uri(currentRequest.Url), content);
 
                         // Forces a JSON content type on the reply whatever the server sent. A
                         // non-2xx status then throws and goes to the general error path.
@@ -494,10 +494,10 @@ namespace CalneFen
                     // above.
                     if (requests.Count() == 0)
                     {
-                        if (webRequest != null)
+                        if (httpClient != null)
                         {
-                            webRequest.Dispose();
-                            webRequest = null;
+                            httpClient.Dispose();
+                            httpClient = null;
                         }
 
                         currentStatus = QueueStatus.Stopped;
@@ -558,7 +558,7 @@ namespace CalneFen
         }
 
         /// <summary>
-        /// Posts stored credentials to /login over webRequest, which must already be a live client
+        /// Posts stored credentials to /login over httpClient, which must already be a live client
         /// or PostAsync throws. Returns false when not configured or when credentials are empty.
         /// </summary>
         private async Task<bool> Login()
@@ -579,7 +579,7 @@ namespace CalneFen
                 var content = new StringContent(jsonParam);
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
 
-                var response = await webRequest.PostAsync(new Uri(Web.ParseUrl("/login")), content);
+                var response = await httpClient.PostAsync(new Uri(Web.ParseUrl("/login")), content);
 
                 response.Content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                 response.EnsureSuccessStatusCode();
