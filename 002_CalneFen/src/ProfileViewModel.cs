@@ -213,8 +213,7 @@ namespace CalneFen
                         // " + "" + " " + "Lee" gives "Ann Lee".
                         var name = (first + " " + middle + " " + last).Replace("  ", " ");
                         var avatar = o.Value<string>("image");
-                        var u = new User(name,avatar);
-                        friends.Add(u);
+                        friends.Add(new User(name,avatar));
                     }
                 }
             }
@@ -241,8 +240,8 @@ namespace CalneFen
 
                 if (parentOld.Avatar != Parent.Avatar)
                 {
-                    var rs1 = await Web.PutAvatar(Parent.CustomerId, Parent.Avatar);
-                    if (rs1 != null && rs1.status == "OK")
+                    var result = await Web.PutAvatar(Parent.CustomerId, Parent.Avatar);
+                    if (result != null && result.status == "OK")
                     {
                         Log.Debug("Avatar saved...");
                     }
@@ -257,8 +256,8 @@ namespace CalneFen
                 {
                     // Gender, Language and Role are used as indexes into their lookup tables and
                     // must be in range, or this throws.
-                    var rs2 = await Web.UpdateCustomer(Parent.CustomerId, Parent.GroupId, Parent.FirstName, Parent.MiddleName, Parent.LastName, Genders.Adults[Parent.Gender].Name, Parent.Email, Languages.All[Parent.Language].Name, Roles.All[Parent.Role].Name, address.AddressId, AppSettings.UserName, Parent.NickName);
-                    if (rs2 != null && rs2.status == "OK")
+                    var result = await Web.UpdateCustomer(Parent.CustomerId, Parent.GroupId, Parent.FirstName, Parent.MiddleName, Parent.LastName, Genders.Adults[Parent.Gender].Name, Parent.Email, Languages.All[Parent.Language].Name, Roles.All[Parent.Role].Name, address.AddressId, AppSettings.UserName, Parent.NickName);
+                    if (result != null && result.status == "OK")
                     {
                         Log.Debug("Save succesful");
                     }
