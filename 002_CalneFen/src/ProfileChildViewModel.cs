@@ -278,7 +278,7 @@ namespace CalneFen
 				
 				if (childOld.FirstName != Registration.FirstName || childOld.MiddleName != Registration.MiddleName || childOld.LastName != Registration.LastName) {
 					var parent = Db.Instance.GetParent ();
-					var result = await Web.UpdateCustomer (Registration.ChildId, parent.GroupId, Registration.FirstName, Registration.MiddleName, Registration.LastName, Genders.Adults[Registration.Gender].Name, null, Languages.All[(int)parent.Language].Name, 2, 0, null, null);
+					var result = await Web.UpdateCustomer (Registration.ChildId, parent.GroupId, Registration.FirstName, Registration.MiddleName, Registration.LastName, Genders.Adults[Registration.Gender].Name, null, Languages.All[parent.Language].Name, 2, 0, null, null);
 					if (result != null && result.status == "OK") {
 						Log.Debug("Save succesful");
 					}
