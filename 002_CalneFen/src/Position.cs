@@ -71,8 +71,7 @@ namespace CalneFen
 			jo.Add("accuracy", JToken.FromObject(Accuracy));
 			jo.Add("timestamp", JToken.FromObject(Timestamp));
 
-			var serialized = JsonConvert.SerializeObject(jo);
-			return serialized;
+			return JsonConvert.SerializeObject(jo);
 		}
 
 		/// <summary>
