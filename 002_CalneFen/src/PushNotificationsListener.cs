@@ -441,12 +441,11 @@ namespace CalneFen
                                     }
                                     else
                                     {
-                                        string sound = DependencyService.Get<INotificationSoundHelper>().NewChatMessageSound;
                                         var notification = new Notification
                                         {
                                             Title = AppResources.Paidtitle,
                                             Message = string.Format(AppResources.Paiddescription, reg.FirstName),
-                                            Sound = sound
+                                            Sound = DependencyService.Get<INotificationSoundHelper>().NewChatMessageSound
                                         };
                                         await CrossNotifications.Current.Send(notification);
                                     }
@@ -517,8 +516,7 @@ namespace CalneFen
             }
             else
             {
-                var s = JsonConvert.SerializeObject(parameters);
-                await OnMessage(JObject.Parse(s));
+                await OnMessage(JObject.Parse(JsonConvert.SerializeObject(parameters)));
             }
         }
 
