@@ -323,11 +323,11 @@ namespace CalneFen
 				{
 					try
 					{
-						var previousRegistermodel = (IRegisterPage)CurrentPage;
+						var currentRegisterPage = (IRegisterPage)CurrentPage;
 
-						if (previousRegistermodel != null)
+						if (currentRegisterPage != null)
 						{
-							await previousRegistermodel.AnimateIn();
+							await currentRegisterPage.AnimateIn();
 						}
 
 						// previousPage is updated only after AnimateIn, so a failed cast leaves it
