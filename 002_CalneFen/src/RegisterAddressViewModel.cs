@@ -104,17 +104,17 @@ namespace CalneFen
         /// </summary>
         public void GetLocation(bool search)
         {
-            string _address;
+            string query;
             if (search)
             {
                 // Example: street "Main St" and city "Springfield" give "street=Main
                 // St&city=Springfield", placed after "search/?" in the request URL without
                 // escaping.
-                _address = "street=" + SearchStreet + "&city=" + SearchCity ;
+                query = "street=" + SearchStreet + "&city=" + SearchCity ;
             }
             else
             {
-                _address = RegisteredAddress.AddressLine;
+                query = RegisteredAddress.AddressLine;
             }
             var geoCoder = new GeoCoder();
             // The geocoder reports back on a network thread, so parsing and dialogs are moved to
@@ -127,7 +127,7 @@ namespace CalneFen
                 });
             };
 
-            geoCoder.GetAddress(_address);
+            geoCoder.GetAddress(query);
         }
 
         /// <summary>
