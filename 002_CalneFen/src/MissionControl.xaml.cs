@@ -157,12 +157,12 @@ namespace CalneFen
                     try
                     {
                         Position pos = new Position();
-                        Address add = Db.Instance.GetAddress();
+                        Address address = Db.Instance.GetAddress();
 
-                        if (add != null)
+                        if (address != null)
                         {
-                            pos.Latitude = (float)add.Latitude;
-                            pos.Longitude = (float)add.Longitude;
+                            pos.Latitude = (float)address.Latitude;
+                            pos.Longitude = (float)address.Longitude;
                         }
 
                         await ResetMap(customer, pos);
@@ -415,7 +415,6 @@ namespace CalneFen
             progressControl.IsVisible = true;
             progressControl.Progress = 0.0;
 
-            var current = ViewModel.LastUpdated;
             var timespan = DateTime.UtcNow.Subtract(ViewModel.LastUpdated);
 
             // A last update five or more minutes old shows the no-fix banner straight away while
