@@ -102,10 +102,10 @@ namespace CalneFen
             this.PlayCommand = new Command<int>(PlayChat);
         }
 
-        private void PlayChat(int messageId) {
+        private void PlayChat(int id) {
             // Ids of 0 or below are ignored, so no "PlayClicked" message is sent for them.
-            if (messageId > 0) {
-                MessagingCenter.Send(new Object(), "PlayClicked", messageId);
+            if (id > 0) {
+                MessagingCenter.Send(new Object(), "PlayClicked", id);
             }
         }
     }

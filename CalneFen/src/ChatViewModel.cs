@@ -82,11 +82,11 @@ namespace CalneFen
             SendDoodleCommand = new Command<SignaturePad>((doodle) => SendDoodleChat(doodle));
             SendTextCommand = new Command<Xamarin.Forms.Editor>((editor) => SendTextChat(editor));
             RecordCommand = new Command<Xamarin.Forms.Button>((button) => RecordChat(button));
-            PlayCommand = new Command<int>((messageId) => PlayChat(messageId));
+            PlayCommand = new Command<int>((id) => PlayChat(id));
             ClearCommand = new Xamarin.Forms.Command(() => ClearChatPanel());
             CancelCommand = new Xamarin.Forms.Command(() => CancelChatPanel());
 
-            // Lets list cells ask for playback by message id without holding a reference to this
+            // Lets list cells ask for playback by the chat's local id without holding a reference to this
             // view model.
             MessagingCenter.Subscribe<object, int>(this, "PlayClicked", (sender,message) => {
                 PlayChat(message);
@@ -350,11 +350,11 @@ namespace CalneFen
             }
         }
 
-        public void PlayChat(int messageId)
+        public void PlayChat(int id)
         {
             // Voice messages are stored as base64 text and decoded back to raw bytes before
             // playing.
-            byte[] bytes = Convert.FromBase64String(Db.Instance.GetVoice(messageId));
+            byte[] bytes = Convert.FromBase64String(Db.Instance.GetVoice(id));
 
             if (_audioPlayer == null) _audioPlayer = DependencyService.Get<CalneFen.Controls.AudioPlayer>();
                 _audioPlayer.PlayAudio(bytes);

@@ -514,10 +514,10 @@ namespace CalneFen
             }
         }
 
-        public string GetVoice(int messageId)
+        public string GetVoice(int id)
         {
             // Looks up by local row ID, not MessageId, and throws when no such row exists.
-            return database.Table<Chat>().Where(x => x.ID == messageId).Single().Message;
+            return database.Table<Chat>().Where(x => x.ID == id).Single().Message;
         }
 
         internal int ChatExists(int messageId)
